@@ -106,7 +106,7 @@ namespace Integrador_CYTATOR_a_Nominas.Clases
                                         con.Close();
                                 }
 
-                                isUpdated = await AltaSQL(arregloInformacion);
+                                isUpdated = await AltaEmpleado(arregloInformacion);
 
                             }
                         }

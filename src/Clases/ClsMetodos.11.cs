@@ -125,7 +125,7 @@ namespace Integrador_CYTATOR_a_Nominas.Clases
                                 this.con.Close();
 
                                 // AltaSQL2's result becomes this method's return value.
-                                isReentry = await this.AltaSQL2(arregloInformacion);
+                                isReentry = await this.InsertarEmpleadosNominas(arregloInformacion);
                             }
                         }
                     }

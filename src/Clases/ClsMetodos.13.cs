@@ -461,10 +461,7 @@ namespace Integrador_CYTATOR_a_Nominas.Clases
                         con = ConexionSQL(passCYTATOR, usuarioCYTATOR, bdCYTATOR, servidorCYTATOR);
                         try
                         {
-                            // Clave must parse as an int. Otherwise Int32.Parse throws
-                            // FormatException, which is caught below, shown in a message box, and
-                            // leaves res false.
-                            if (existePuesto(con, Int32.Parse(Clave)) == false)
+                            if (existePuesto(con, Clave) == false)
                             {
                                 query.Clear();
                                 query.AppendLine("declare @Puesto int");

@@ -2,7 +2,7 @@ using Integrador_CYTATOR_a_Nominas.Clases.Conexion;
 using System;
 using System.Data;
 using System.Data.SqlClient;
-using static Integrador_CYTATOR_a_Nominas.FrmConfiguracion;
+using static Integrador_CYTATOR_a_Nominas.Configuracion.FrmConfigIncidencias;
 
 namespace Integrador_CYTATOR_a_Nominas.Clases
 {

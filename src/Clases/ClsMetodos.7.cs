@@ -151,7 +151,7 @@ namespace Integrador_CYTATOR_a_Nominas.Clases
             bdCONTPAQiNominas = "";
             nombreCONTPAQiNominas = "";
             formatoFechaSQL = "";
-            x = new CLASES.cls_encriptar();
+            x = new sku_4._ec();
         }
 
         public async System.Threading.Tasks.Task<DataTable> SELECT_EmpresasEmpleadorasCYTATOR()

@@ -174,7 +174,7 @@ namespace Integrador_CYTATOR_a_Nominas.Procesos
                         IsBackgroundRunning = true;
                         // The cIDMov grid column is bound to the "IDMov" field. The delete
                         // identifies the row by that field together with the key.
-                        bool Exito = await metodos.DELETE_EMPLEADOS(DgvEmpleado.CurrentRow.Cells["cIDMov"].Value.ToString(), DgvEmpleado.CurrentRow.Cells["cClave"].Value.ToString(), servidorCONTPAQiNominas, usuarioCONTPAQiNominas, passCONTPAQiNominas, baseDatosCONTPAQiNominas);
+                        bool Exito = await metodos.BajaIDSEmployee(DgvEmpleado.CurrentRow.Cells["cIDMov"].Value.ToString(), DgvEmpleado.CurrentRow.Cells["cClave"].Value.ToString(), servidorCONTPAQiNominas, usuarioCONTPAQiNominas, passCONTPAQiNominas, baseDatosCONTPAQiNominas);
                         IsBackgroundRunning = false;
 
                         if (Exito)
@@ -279,22 +279,22 @@ namespace Integrador_CYTATOR_a_Nominas.Procesos
                             {
                                 case "ALTA":
                                     IsBackgroundRunning = true;
-                                    ResultadoMovimiento = await metodos.AltaSQL(InformacionMovimiento);
+                                    ResultadoMovimiento = await metodos.AltaEmpleado(InformacionMovimiento);
                                     IsBackgroundRunning = false;
                                     break;
                                 case "MODIFICACION":
                                     IsBackgroundRunning = true;
-                                    ResultadoMovimiento = await metodos.ModificarSQL(InformacionMovimiento);
+                                    ResultadoMovimiento = await metodos.CambiosEmpleados(InformacionMovimiento);
                                     IsBackgroundRunning = false;
                                     break;
                                 case "REINGRESO":
                                     IsBackgroundRunning = true;
-                                    ResultadoMovimiento = await metodos.ReingresoSQL(InformacionMovimiento);
+                                    ResultadoMovimiento = await metodos.ReingresoEmpleado(InformacionMovimiento, true);
                                     IsBackgroundRunning = false;
                                     break;
                                 case "BAJA":
                                     IsBackgroundRunning = true;
-                                    ResultadoMovimiento = await metodos.BajaSQL(InformacionMovimiento);
+                                    ResultadoMovimiento = await metodos.BajaEmpleado(InformacionMovimiento);
                                     IsBackgroundRunning = false;
                                     break;
                             }
@@ -304,7 +304,7 @@ namespace Integrador_CYTATOR_a_Nominas.Procesos
                                 IsBackgroundRunning = true;
                                 // A pending row is removed only after its movement was applied, so
                                 // a failed row stays listed for another attempt.
-                                ResultadoSincronizacion = await metodos.DELETE_EmpleadosAsync(servidorCONTPAQiNominas, usuarioCONTPAQiNominas, passCONTPAQiNominas, baseDatosCONTPAQiNominas, dr["cID"].ToString());
+                                ResultadoSincronizacion = await metodos.BajaIDSEmployee(dr["cID"].ToString(), dr["cClave"].ToString(), servidorCONTPAQiNominas, usuarioCONTPAQiNominas, passCONTPAQiNominas, baseDatosCONTPAQiNominas);
                                 IsBackgroundRunning = false;
                             }
                             else
@@ -400,7 +400,7 @@ namespace Integrador_CYTATOR_a_Nominas.Procesos
                 dtEmpleados = await metodos.SELECT_Empleados(servidorCONTPAQiNominas, usuarioCONTPAQiNominas, passCONTPAQiNominas, baseDatosCONTPAQiNominas);
                 // The date format is refreshed on every load and later passed to the sync methods
                 // as slot 7.
-                formatoFechaCONTPAQiNominas = await metodos.getObtenerFormatoFechaCYTATOR();
+                formatoFechaCONTPAQiNominas = await metodos.Get_FormatoFecha_SQL();
                 IsBackgroundRunning = false;
                 LblProgreso.Text = "";
                 PBProgreso.Visible = false;

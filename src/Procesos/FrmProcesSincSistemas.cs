@@ -255,7 +255,7 @@ namespace Integrador_CYTATOR_a_Nominas.Procesos
 
             string baseDE = await GetEmpresa();
 
-            dtSync = await metodos.SELECT_DepartamentosSync(baseDE);
+            dtSync = await metodos.GetDepartamentosAsync(baseDE);
             // The flag is cleared as soon as the data arrives, before the grid is rebound.
             IsBackgroundRunning = false;
 
@@ -282,7 +282,7 @@ namespace Integrador_CYTATOR_a_Nominas.Procesos
 
             string baseDE = await GetEmpresa();
 
-            dtSync = await metodos.SELECT_PuestosSync(baseDE);
+            dtSync = await metodos.GetPuestosAsync(baseDE, await GetUnidadNegocio());
             IsBackgroundRunning = false;
 
             LblProgreso.Text = "";
@@ -472,7 +472,7 @@ namespace Integrador_CYTATOR_a_Nominas.Procesos
 
                     // isComplete is overwritten on each row, so the final message depends only on
                     // the last ticked row's result.
-                    isComplete = await metodos.SyncDepartamentos(Descripcion, Clave, unidad_dw);
+                    isComplete = await metodos.InsertaPlaza(Clave, Descripcion, unidad_dw);
                     IsBackgroundRunning = false;
                     LblProgreso.Text = "";
                     metroProgressBar1.Visible = false;
@@ -501,8 +501,8 @@ namespace Integrador_CYTATOR_a_Nominas.Procesos
                     categoria = r.Cells[3].Value.ToString();
                     SalarioBase = r.Cells[4].Value.ToString();
 
-                    isComplete = await metodos.SyncPuestos
-                        (Descripcion, Clave, categoria, SalarioBase);
+                    isComplete = await metodos.IntegraPuesto
+                        (Clave, Descripcion, SalarioBase, categoria);
                     IsBackgroundRunning = false;
                     LblProgreso.Text = "";
                     metroProgressBar1.Visible = false;
@@ -533,8 +533,8 @@ namespace Integrador_CYTATOR_a_Nominas.Procesos
                     Fin = r.Cells[3].Value.ToString();
                     Observaciones = r.Cells[4].Value.ToString();
 
-                    isComplete = await metodos.SyncPeriodos
-                        (baseDE, Descripcion, Inicio, Fin, Observaciones);
+                    isComplete = await metodos.IntegraPeriodo
+                        (baseDE, Observaciones, Descripcion, Inicio, Fin);
                     IsBackgroundRunning = false;
                     LblProgreso.Text = "";
                     metroProgressBar1.Visible = false;
@@ -560,7 +560,7 @@ namespace Integrador_CYTATOR_a_Nominas.Procesos
                     Descripcion = r.Cells[1].Value.ToString();
                     Clave = r.Cells[2].Value.ToString();
 
-                    isComplete = await metodos.SyncTurnos(Descripcion, Clave);
+                    isComplete = await metodos.AgregarTurno(Clave, Descripcion);
                     IsBackgroundRunning = false;
                     LblProgreso.Text = "";
                     metroProgressBar1.Visible = false;
@@ -584,7 +584,7 @@ namespace Integrador_CYTATOR_a_Nominas.Procesos
                     IsBackgroundRunning = true;
                     Descripcion = r.Cells[1].Value.ToString();
                     Clave = r.Cells[2].Value.ToString();
-                    isComplete = await metodos.SyncTEmpleado(Descripcion, Clave);
+                    isComplete = await metodos.AgregarTipo(Clave, Descripcion);
                     IsBackgroundRunning = false;
                     LblProgreso.Text = "";
                     metroProgressBar1.Visible = false;
@@ -630,7 +630,7 @@ namespace Integrador_CYTATOR_a_Nominas.Procesos
             metroProgressBar1.Visible = true;
             IsBackgroundRunning = true;
             // BtnSync only gets here with at least one ticked row, so the table is never empty.
-            isComplete = await metodos.SyncEmpleados(dtEmplSinc);
+            isComplete = await metodos.ImportarEmpleado(dtEmplSinc);
             IsBackgroundRunning = false;
 
             LblProgreso.Text = "";
