@@ -396,7 +396,7 @@ namespace Integrador_CYTATOR_a_Nominas.Clases
         /// <summary>
         /// The value passed in as regresa is never read; it is always overwritten. The converted
         /// overtime is capped at TiempoExtraMaximo, and a maximum of 0 or less means there is no
-        /// cap. For example, 3.5 converts to 3.03, and with a maximum of 2 the result is "2".
+        /// cap. For example, 3.5 converts to 3.3, and with a maximum of 2 the result is "2".
         /// </summary>
         public string VALIDATE_TiempoExtraMaximo(double TiempoExtraMaximo, double TiempoExtra, string regresa)
         {
@@ -410,10 +410,10 @@ namespace Integrador_CYTATOR_a_Nominas.Clases
             return regresa;
         }
         /// <summary>
-        /// Converts the decimal part by taking its digits behind "0.0" and multiplying by 0.6. For
-        /// example, 1.5 gives 0.05 * 0.6 = 0.03, so the result is 1.03, and 2.25 gives 0.025 * 0.6
-        /// = 0.015, which rounds to 0.02 and gives 2.02. Values of 0 or less, and whole numbers,
-        /// are returned unchanged.
+        /// Converts the decimal part of hours to minutes by taking its digits behind "0." and
+        /// multiplying by 0.6. For example, 1.5 gives 0.5 * 0.6 = 0.3, so the result is 1.30 (one
+        /// hour thirty minutes), and 2.25 gives 0.25 * 0.6 = 0.15 and 2.15. Values of 0 or less, and
+        /// whole numbers, are returned unchanged.
         /// </summary>
         public double SELECT_ConvertirTiempoExtraAMinutos(double tiempoExtra)
         {
@@ -424,7 +424,7 @@ namespace Integrador_CYTATOR_a_Nominas.Clases
                 string[] splitTiempoExtra = tiempoExtra.ToString().Split('.');
                 if (splitTiempoExtra.Length > 1)
                 {
-                    splitTiempoExtra[1] = Math.Round(Convert.ToDouble("0.0" + splitTiempoExtra[1]) * .6, 2).ToString();
+                    splitTiempoExtra[1] = Math.Round(Convert.ToDouble("0." + splitTiempoExtra[1]) * .6, 2).ToString();
 
                     // A converted fraction of exactly 0.6 is carried into the next whole unit. For
                     // example, it becomes whole + 1.
@@ -436,17 +436,17 @@ namespace Integrador_CYTATOR_a_Nominas.Clases
         }
         /// <summary>
         /// Divides a minute count by 60 and converts the fraction the same way as
-        /// SELECT_ConvertirTiempoExtraAMinutos. For example, 90 gives 1.5, then 0.05 * 0.6 = 0.03,
-        /// so the result is 1.03, and 120 gives 2.
+        /// SELECT_ConvertirTiempoExtraAMinutos. For example, 90 gives 1.5, then 0.5 * 0.6 = 0.3,
+        /// so the result is 1.30, and 120 gives 2.
         /// </summary>
         public double SELECT_ConversionMinutos(double TiempoIncidencia)
         {
             string[] splitIncidenciaEmpleado = ((TiempoIncidencia / 60).ToString()).Split('.');
             if(splitIncidenciaEmpleado.Length>1)
             {
-                splitIncidenciaEmpleado[1] = Math.Round(Convert.ToDouble("0.0" + splitIncidenciaEmpleado[1]) * .6, 2).ToString();
-                // A rounded fraction of "1" is carried as one extra whole unit.
-                if (splitIncidenciaEmpleado[1].Equals("1")) TiempoIncidencia = Convert.ToDouble(splitIncidenciaEmpleado[0]) + 1;
+                splitIncidenciaEmpleado[1] = Math.Round(Convert.ToDouble("0." + splitIncidenciaEmpleado[1]) * .6, 2).ToString();
+                // A fraction that rounds to 60 minutes is carried as one extra whole unit.
+                if (Convert.ToDouble(splitIncidenciaEmpleado[1]) == .6) TiempoIncidencia = Convert.ToDouble(splitIncidenciaEmpleado[0]) + 1;
                 else TiempoIncidencia = Convert.ToDouble(splitIncidenciaEmpleado[0]) + Convert.ToDouble(splitIncidenciaEmpleado[1]);
             }
             else

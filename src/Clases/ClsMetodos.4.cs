@@ -217,7 +217,7 @@ namespace Integrador_CYTATOR_a_Nominas.Clases
 
                         tablaSB.AppendLine("[dbo].[" + getLlavesMAS.TablaMAEMAS + "]\r\n");
 
-                        whereSB.AppendLine("[" + getLlavesMAS.UnidadNegocio + "]='" + ValorSQL(unidadNegocio) + "'\r\n");
+                        whereSB.AppendLine("WHERE [" + getLlavesMAS.UnidadNegocio + "]='" + ValorSQL(unidadNegocio) + "'\r\n");
                         dt = getSelectQueryDataTable(tablaSB.ToString(), campoSB.ToString(), whereSB.ToString(), con);
                     }
                     else
@@ -275,7 +275,7 @@ namespace Integrador_CYTATOR_a_Nominas.Clases
                     {
                         campoSB.AppendLine("[NumeroPeriodo]\r\n");
                         tablaSB.AppendLine("[nom10001]\r\n");
-                        whereSB.AppendLine("[TiempoEstatus]=1\r\n");
+                        whereSB.AppendLine("WHERE [TiempoEstatus]=1\r\n");
                         whereSB.AppendLine("AND [Activo]=1\r\n");
                         whereSB.AppendLine("AND [IdPeriodo]=1\r\n");
                         pDt = getSelectQueryDataTable(tablaSB.ToString(), campoSB.ToString(), whereSB.ToString(), con);
@@ -383,7 +383,7 @@ namespace Integrador_CYTATOR_a_Nominas.Clases
                         campoSB.AppendLine("[FechaInicio] ");
                         campoSB.AppendLine(",[FechaFin] ");
                         tablaSB.AppendLine("[nom10003]");
-                        whereSB.AppendLine("[IdTipoPeriodo]='" + ValorSQL(idtipoperiodo) + "'");
+                        whereSB.AppendLine("WHERE [IdTipoPeriodo]='" + ValorSQL(idtipoperiodo) + "'");
                         whereSB.AppendLine("AND [Ejercicio]='" + ValorSQL(ejercicio) + "'");
                         whereSB.AppendLine("AND [NumeroPeriodo]='" + ValorSQL(numeroperiodo) + "'");
                         pDt = getSelectQueryDataTable(tablaSB.ToString(), campoSB.ToString(), whereSB.ToString(), con);

@@ -87,16 +87,16 @@ namespace Integrador_CYTATOR_a_Nominas.Clases
                         // value that cannot be parsed throws and sets error through the catch.
                         query.AppendLine(@" AND BASE.SDFECHAALT <= '" + Convert.ToDateTime(fechaAlta).ToString(formatoFechaSQL) + @"' ");
 
-                        // tipoFiltro is compared exactly ("Dpto" or "Hrrio"); any other value
+                        // tipoFiltro is compared exactly ("DEPARTAMENTO" or "HORARIO"); any other value
                         // applies no department or schedule filter.
-                        if (tipoFiltro.Equals("Dpto"))
+                        if (tipoFiltro.Equals("DEPARTAMENTO"))
                         {
                             // ValidarListaSQL throws on anything but a comma list of literals, so
                             // departamento must already be quoted or numeric, e.g. "'01','02'".
                             query.AppendLine(@" AND BASE.RHSECCION in (" + ValidarListaSQL(departamento) + ") ");
                         }
 
-                        if (tipoFiltro.Equals("Hrrio"))
+                        if (tipoFiltro.Equals("HORARIO"))
                         {
                             query.AppendLine(@" AND BASE.RHKEY IN (SELECT HORARIOSRH2.RHKEY FROM HORARIOSRH2 INNER JOIN HORARIOSRH ON HORARIOSRH.SEQCODE = HORARIOSRH2.SEQCODE ");
                             query.AppendLine(@" WHERE HORARIOSRH.HOPCODE in (" + ValidarListaSQL(turno) + ")) ");
@@ -247,9 +247,9 @@ namespace Integrador_CYTATOR_a_Nominas.Clases
                     con = ConexionSQL(passCYTATOR, usuarioCYTATOR, bdCYTATOR, servidorCYTATOR);
                     if (con != null && con.State == ConnectionState.Open)
                     {
-                        // Only "Dpto" and "Hrrio" build a query; any other tipo leaves query empty
+                        // Only "DEPARTAMENTO" and "HORARIO" build a query; any other tipo leaves query empty
                         // and the command fails, reported through error.
-                        if(tipo.Equals("Dpto"))
+                        if(tipo.Equals("DEPARTAMENTO"))
                         {
                             query.AppendLine(@" SELECT DISTINCT RHSECCION AS IDD, RHSECCION.SCDESCRIP AS [DESCRIPCION] ");
                             query.AppendLine(@" FROM (SELECT RHSECCION,EMPLEADOMOVIMIENTOS.SDFECHAALT,RHTIPEMP,SDMOTMOVTO,SDFCHBAJA FROM dbo.EMPLEADOMOVIMIENTOS where RHTIPEMP in (01,06) and EMPLEADOMOVIMIENTOS.SDFECHAALT in ");
@@ -281,7 +281,7 @@ namespace Integrador_CYTATOR_a_Nominas.Clases
                             // list in the next branch is not.
                             query.AppendLine(@" AND EXTPUESTOSRH2.RHUNIDADN='" + EscaparTexto(unidadNegocio) + @"' ");
                         }
-                        if (tipo.Equals("Hrrio"))
+                        if (tipo.Equals("HORARIO"))
                         {
                             query.AppendLine(@" SELECT DISTINCT HOPCODE AS IDD,HORARIOSRH.HOPDESC AS [DESCRIPCION] ");
                             query.AppendLine(@" FROM (SELECT RHSECCION,EMPLEADOMOVIMIENTOS.SDFECHAALT,RHTIPEMP,SDMOTMOVTO,SDFCHBAJA FROM dbo.EMPLEADOMOVIMIENTOS where RHTIPEMP in (01,06) and EMPLEADOMOVIMIENTOS.SDFECHAALT in ");

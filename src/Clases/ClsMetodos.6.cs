@@ -105,7 +105,7 @@ namespace Integrador_CYTATOR_a_Nominas.Clases
             query.Clear();
             bool existe = true;
 
-            query.AppendLine("select idEmpleado from tEmpleados");
+            query.AppendLine("select idEmpleado from tEmpleados TE");
             // The subquery picks the business unit by comparing either DESCRIPCION or RFC to the
             // configured unit, depending on the RFCPUC setting. It must return at most one row, or
             // SQL Server raises an error.
@@ -138,23 +138,23 @@ namespace Integrador_CYTATOR_a_Nominas.Clases
             DataTable tDepartamento = new DataTable();
             DataColumn column = new DataColumn();
             column.DataType = Type.GetType("System.Int32");
-            column.ColumnName = "idEmpleado";
+            column.ColumnName = "CveEmpresa";
             tDepartamento.Columns.Add(column);
             column = new DataColumn();
             column.DataType = Type.GetType("System.String");
-            column.ColumnName = "Nombre";
+            column.ColumnName = "NumeroEmpleado";
             tDepartamento.Columns.Add(column);
             column = new DataColumn();
             column.DataType = Type.GetType("System.String");
-            column.ColumnName = "claveRelojChecador";
+            column.ColumnName = "Columna3";
             tDepartamento.Columns.Add(column);
             column = new DataColumn();
             column.DataType = Type.GetType("System.String");
-            column.ColumnName = "ClaveOficial";
+            column.ColumnName = "Empresa";
             tDepartamento.Columns.Add(column);
             column = new DataColumn();
             column.DataType = Type.GetType("System.String");
-            column.ColumnName = "Tipo";
+            column.ColumnName = "Columna5";
             tDepartamento.Columns.Add(column);
 
 

@@ -47,7 +47,10 @@ namespace Integrador_CYTATOR_a_Nominas.Clases
             mensajeError = "";
             await System.Threading.Tasks.Task.Run(() =>
             {
-                con = new SqlConnection();
+                SELECT_Acceso();
+                con = ConexionSQL(passCYTATOR, usuarioCYTATOR, bdCYTATOR, servidorCYTATOR);
+                // ConexionSQL leaves the driver's message in mensajeError when it cannot connect.
+                if (con == null) return;
 
                 query.AppendLine("INSERT INTO");
                 query.AppendLine("CatIncidencias( Concepto,Descripcion,Titular,Tipo,ExentoISR,ExentoIMSS,Factor,Digitos,Integral,FactorHoras,Intervalo, Estado,Importacion,Referencia,UsuarioCaptura,FechaCaptura)");
@@ -68,14 +71,13 @@ namespace Integrador_CYTATOR_a_Nominas.Clases
                 command.Parameters.Add("@Digitos", SqlDbType.Char).Value = "0";
                 command.Parameters.Add("@Integral", SqlDbType.Char).Value = "0";
                 command.Parameters.Add("@FactorHoras", SqlDbType.Char).Value = "0";
-                command.Parameters.Add("@Intervalo ", SqlDbType.Char).Value = "0";
+                command.Parameters.Add("@Intervalo", SqlDbType.Char).Value = "0";
                 command.Parameters.Add("@Importacion", SqlDbType.Char).Value = 3;
                 command.Parameters.Add("@Referencia", SqlDbType.Char).Value = "";
                 command.Parameters.Add("@UsuarioCaptura", SqlDbType.Char).Value = "SA";
                 command.Parameters.Add("@FechaCaptura", SqlDbType.Char).Value = DateTime.Today;
                 try
                 {
-                    con.Open();
                     command.ExecuteNonQuery();
                     ok = true;
 

@@ -657,7 +657,7 @@ namespace Integrador_CYTATOR_a_Nominas.Procesos
                     ImpactoNomina = r.Cells[3].Value.ToString();
 
                     isComplete = await metodos.SyncIncidencias
-                        (Descripcion, Clave, ImpactoNomina);
+                        (Clave, Descripcion, ImpactoNomina);
                     IsBackgroundRunning = false;
                     LblProgreso.Text = "";
                     metroProgressBar1.Visible = false;
