@@ -28,7 +28,6 @@ namespace Integrador_CYTATOR_a_Nominas.Clases
         public async Task<bool> AgregarTurno(string Clave, string Desc)
         {
             ci turno = new ci { ts = this, Clave = Clave, Desc = Desc };
-            query.Clear();
             await Task.Run(() => turno.tt());
             return turno.res;
         }
@@ -36,33 +35,11 @@ namespace Integrador_CYTATOR_a_Nominas.Clases
 
         #region Consultas
         /// <summary>
-        /// Versión asíncrona de getSelectQueryDataTable: ejecuta la consulta y cierra la conexión
+        /// getSelectQueryDataTable en segundo plano: ejecuta la consulta y cierra la conexión
         /// </summary>
-        public async Task<DataTable> getQueryDataTableAsync(string query, SqlConnection recibeConexion)
+        public Task<DataTable> getQueryDataTableAsync(string query, SqlConnection recibeConexion)
         {
-            DataTable dtResultado = new DataTable();
-            try
-            {
-                Command = new SqlCommand(query, recibeConexion);
-                using (SqlDataReader lector = await Command.ExecuteReaderAsync())
-                {
-                    dtResultado.Load(lector);
-                }
-                error = false;
-            }
-            catch (Exception ex)
-            {
-                mensajeError = ex.Message;
-                error = true;
-            }
-            finally
-            {
-                if (recibeConexion != null && recibeConexion.State == ConnectionState.Open)
-                {
-                    recibeConexion.Close();
-                }
-            }
-            return dtResultado;
+            return Task.Run(() => getSelectQueryDataTable(query, recibeConexion));
         }
 
         /// <summary>
