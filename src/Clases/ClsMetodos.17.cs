@@ -10,7 +10,7 @@ namespace Integrador_CYTATOR_a_Nominas.Clases
     {
         #region Turno
         /// <summary>
-        /// Datos con los que ci.tt() da de alta o actualiza un turno
+        /// The values ci.tt() adds or updates a shift with
         /// </summary>
         private sealed partial class ci
         {
@@ -22,8 +22,8 @@ namespace Integrador_CYTATOR_a_Nominas.Clases
         }
 
         /// <summary>
-        /// Da de alta el turno en CYTATOR, o solo cambia su nombre si la clave ya existe.
-        /// Regresa verdadero solo cuando la sentencia se ejecutó sin excepción.
+        /// Adds the shift to CYTATOR, or only renames it when the key already exists. Returns true
+        /// only when the statement ran without an exception.
         /// </summary>
         public async Task<bool> AgregarTurno(string Clave, string Desc)
         {
@@ -35,7 +35,7 @@ namespace Integrador_CYTATOR_a_Nominas.Clases
 
         #region Consultas
         /// <summary>
-        /// getSelectQueryDataTable en segundo plano: ejecuta la consulta y cierra la conexión
+        /// getSelectQueryDataTable on a worker thread: runs the query and closes the connection
         /// </summary>
         public Task<DataTable> getQueryDataTableAsync(string query, SqlConnection recibeConexion)
         {
@@ -43,7 +43,7 @@ namespace Integrador_CYTATOR_a_Nominas.Clases
         }
 
         /// <summary>
-        /// Datos de acceso de la empresa registrada con la base de datos BD: [0] servidor, [1] usuario, [2] password
+        /// Access data of the company registered with database BD: [0] server, [1] user, [2] password
         /// </summary>
         public async Task<DataTable> SELECT_AccesoConexion(string BD)
         {
@@ -88,8 +88,8 @@ namespace Integrador_CYTATOR_a_Nominas.Clases
         }
 
         /// <summary>
-        /// Movimientos pendientes de sincronizar (IDSMovements) de la base de la empresa, con las
-        /// columnas del grid: chec, cID, cClave, cMovimiento, cFecha, cEmpleado, IDMov
+        /// Pending movements (IDSMovements) of the company database, under the grid's column names.
+        /// cID and cClave are both the employee key; IDMov is the movement.
         /// </summary>
         public async Task<DataTable> SELECT_Empleados(string servidor, string usuario, string pass, string bd)
         {
@@ -107,10 +107,9 @@ namespace Integrador_CYTATOR_a_Nominas.Clases
                         if (con != null && con.State == ConnectionState.Open)
                         {
                             query.AppendLine("SELECT 0 AS chec");
-                            query.AppendLine(",MOV.IDMovimiento AS cID");
+                            query.AppendLine(",MOV.ClaveEmpleado AS cID");
                             query.AppendLine(",MOV.ClaveEmpleado AS cClave");
-                            query.AppendLine(",MOV.FechaFiniquito AS cMovimiento");
-                            query.AppendLine(",GETDATE() AS cFecha");
+                            query.AppendLine(",RTRIM(MOV.FechaFiniquito) AS cMovimiento");
                             query.AppendLine(",RTRIM(EMP.Nombre) + ' ' + RTRIM(EMP.APaterno) AS cEmpleado");
                             query.AppendLine(",MOV.IDMovimiento AS IDMov");
                             query.AppendLine("FROM IDSMovements MOV");
@@ -138,9 +137,8 @@ namespace Integrador_CYTATOR_a_Nominas.Clases
         }
 
         /// <summary>
-        /// Lee un catálogo de la base BD con los datos de acceso de esa empresa; la consulta da sus
-        /// columnas con los nombres del grid de sincronización (CveEmpresa, NumeroEmpleado,
-        /// Columna3, Empresa, Columna5)
+        /// Reads a catalogue from database BD with that company's access data. The query names its
+        /// columns after the sync grid's (CveEmpresa, NumeroEmpleado, Columna3, Empresa, Columna5).
         /// </summary>
         private async Task<DataTable> SELECT_CatalogoSync(string BD, string consulta, params SqlParameter[] parametros)
         {
@@ -201,7 +199,16 @@ namespace Integrador_CYTATOR_a_Nominas.Clases
 
         public Task<DataTable> SELECT_EmpleadosSync(string BD, string UN)
         {
-            return SELECT_CatalogoSync(BD, "SELECT 0 AS CveEmpresa, RTRIM(CCODIGOEMPLEADO) AS NumeroEmpleado, RTRIM(CRAZONSOCIAL) AS Columna3, @UN AS Empresa, '' AS Columna5 FROM dbo.TEmpEmpleados",
+            // After the grid's columns come the ones ImportarEmpleado reads by position, in the order of
+            // its INSERT. What nom10009 holds no column for is a typed constant: country 1 lets new
+            // employees in, and 'DMy' passes the dates in the machine's own format.
+            return SELECT_CatalogoSync(BD, "SELECT 0 AS CveEmpresa, RTRIM(PE.CCODIGOEMPLEADO) AS NumeroEmpleado, '' AS Columna3, @UN AS Empresa, '' AS Columna5"
+                + ", '' AS IMSS, '' AS HRS_DIA, RTRIM(PE.CNOMBRECALLE) AS DIR_CALLE, RTRIM(PE.CNUMEROINTERIOR) AS DIR_NUM_INT, RTRIM(PE.CNOMBRE) AS NOMBRE"
+                + ", RTRIM(PE.CNUMEROEXTERIOR) AS DIR_NUM_EXT, RTRIM(PE.CNOMBRECOLONIA) AS DIR_COL, RTRIM(PE.CNOMBREMUNICIPIO) AS DIR_DELEGACION, '' AS DIR_CIUDAD"
+                + ", RTRIM(PE.CNOMBREESTADO) AS DIR_ESTADO, CAST(1 AS DECIMAL(3)) AS DIR_PAIS, CAST(0 AS DATETIME) AS FECHA_ALTA, CAST(0 AS BIT) AS FAM_AGUINALDO"
+                + ", RTRIM(PE.CCODIGOPOSTAL) AS DIR_CODIGO_POSTAL, '' AS DIR_TELEFONO, '' AS TIPO_CTA, '' AS BANCO, CAST(0 AS DECIMAL(20)) AS CTA_BANCARIA"
+                + ", CAST(0 AS DECIMAL(5)) AS CVE_BANCO, CAST(0 AS MONEY) AS SALARIO_DIARIO, '0' AS SALARIO_INT, CAST(0 AS DATETIME) AS SDI_IMSS"
+                + ", '0' AS MONTO_RETENER_MES, CAST(0 AS DECIMAL(8)) AS FECHA_BAJA, 'DMy' AS FORMATO_FECHA, '' AS MOTIVO_BAJA FROM nom10009 PE",
                 new SqlParameter("@UN", UN ?? ""));
         }
         #endregion

@@ -84,7 +84,7 @@ namespace Integrador_CYTATOR_a_Nominas.Clases
                     // The DELETE and the INSERT go out in one batch. Re-registering a business
                     // unit replaces its row, so each unit keeps at most one company access row.
                     // The SELECTs on this table read only the first match.
-                    query.AppendLine("DELETE FROM [dbo].[" + getLlavesMAS.TablaMAEMAS + "] WHERE [UnidadNegocio] ='" + ValorSQL(unEmpresa) + "'");
+                    query.AppendLine("DELETE FROM [dbo].[" + getLlavesMAS.TablaMAEMAS + "] WHERE [" + getLlavesMAS.UnidadNegocio + "] ='" + ValorSQL(unEmpresa) + "'");
                     query.AppendLine("INSERT INTO ");
                     query.AppendLine("[dbo].[" + getLlavesMAS.TablaMAEMAS + "]");
                     query.AppendLine("([" + getLlavesMAS.Empresa + "]");

@@ -1701,7 +1701,7 @@ namespace Integrador_CYTATOR_a_Nominas.Configuracion
             // cEmpresa
             // 
             this.cEmpresa.AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
-            this.cEmpresa.DataPropertyName = "";
+            this.cEmpresa.DataPropertyName = "cNombreEmpresa";
             this.cEmpresa.HeaderText = "";
             this.cEmpresa.Name = "cEmpresa";
             this.cEmpresa.ReadOnly = true;
@@ -1709,7 +1709,7 @@ namespace Integrador_CYTATOR_a_Nominas.Configuracion
             // cBaseDatos
             // 
             this.cBaseDatos.AutoSizeMode = DataGridViewAutoSizeColumnMode.DisplayedCells;
-            this.cBaseDatos.DataPropertyName = "";
+            this.cBaseDatos.DataPropertyName = "cBaseDatos";
             this.cBaseDatos.HeaderText = "";
             this.cBaseDatos.Name = "cBaseDatos";
             this.cBaseDatos.ReadOnly = true;
@@ -1719,7 +1719,7 @@ namespace Integrador_CYTATOR_a_Nominas.Configuracion
             // cInstancia
             // 
             this.cInstancia.AutoSizeMode = DataGridViewAutoSizeColumnMode.DisplayedCells;
-            this.cInstancia.DataPropertyName = "";
+            this.cInstancia.DataPropertyName = "cServidor";
             this.cInstancia.HeaderText = "";
             this.cInstancia.Name = "cInstancia";
             this.cInstancia.ReadOnly = true;
@@ -1729,7 +1729,7 @@ namespace Integrador_CYTATOR_a_Nominas.Configuracion
             // cUsuario
             // 
             this.cUsuario.AutoSizeMode = DataGridViewAutoSizeColumnMode.DisplayedCells;
-            this.cUsuario.DataPropertyName = "";
+            this.cUsuario.DataPropertyName = "cUsuarioSQL";
             this.cUsuario.HeaderText = "";
             this.cUsuario.Name = "cUsuario";
             this.cUsuario.ReadOnly = true;
@@ -1739,7 +1739,7 @@ namespace Integrador_CYTATOR_a_Nominas.Configuracion
             // cPassword
             // 
             this.cPassword.AutoSizeMode = DataGridViewAutoSizeColumnMode.DisplayedCells;
-            this.cPassword.DataPropertyName = "";
+            this.cPassword.DataPropertyName = "cPasswordSQL";
             this.cPassword.HeaderText = "";
             this.cPassword.Name = "cPassword";
             this.cPassword.ReadOnly = true;
@@ -1748,7 +1748,7 @@ namespace Integrador_CYTATOR_a_Nominas.Configuracion
             // 
             // cUnidadNegocio
             // 
-            this.cUnidadNegocio.DataPropertyName = "";
+            this.cUnidadNegocio.DataPropertyName = "cCYTATOR";
             this.cUnidadNegocio.HeaderText = "";
             this.cUnidadNegocio.Name = "cUnidadNegocio";
             this.cUnidadNegocio.ReadOnly = true;

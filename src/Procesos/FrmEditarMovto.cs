@@ -7,14 +7,13 @@ using MetroFramework.Controls;
 namespace Integrador_CYTATOR_a_Nominas.Procesos
 {
     /// <summary>
-    /// Cambia el tipo de un movimiento pendiente. informacionMovimiento trae: 0 ID, 1 Clave,
-    /// 2 Movimiento, 3 Empleado, 4 servidor, 5 usuario, 6 password, 7 base de datos. Al guardar se
-    /// quita el movimiento anterior (BajaIDSEmployee) y se registra con el tipo nuevo (ReactivaIDSEmployee).
+    /// Changes the type of a pending movement. informacionMovimiento holds: 0 ID, 1 Clave,
+    /// 2 Movimiento, 3 Empleado, 4 server, 5 user, 6 password, 7 database, 8 movement id.
     /// </summary>
     public class FrmEditarMovto : MetroFramework.Forms.MetroForm
     {
         #region Variables
-        public string[] informacionMovimiento = new string[8];
+        public string[] informacionMovimiento = new string[9];
         ClsMetodos metodos = new ClsMetodos();
 
         private Panel plBody;
@@ -45,8 +44,9 @@ namespace Integrador_CYTATOR_a_Nominas.Procesos
                 return;
             }
             btnGuardar.Enabled = false;
-            bool guardado = await metodos.BajaIDSEmployee(informacionMovimiento[0], informacionMovimiento[1], informacionMovimiento[4], informacionMovimiento[5], informacionMovimiento[6], informacionMovimiento[7])
-                && await metodos.ReactivaIDSEmployee(informacionMovimiento[1], cbMovimiento.Text, informacionMovimiento[4], informacionMovimiento[5], informacionMovimiento[6], informacionMovimiento[7]);
+            // The old movement is removed only once the new one is recorded, so a failure loses nothing.
+            bool guardado = await metodos.ReactivaIDSEmployee(informacionMovimiento[0], cbMovimiento.Text, informacionMovimiento[4], informacionMovimiento[5], informacionMovimiento[6], informacionMovimiento[7])
+                && await metodos.BajaIDSEmployee(informacionMovimiento[8], informacionMovimiento[1], informacionMovimiento[4], informacionMovimiento[5], informacionMovimiento[6], informacionMovimiento[7]);
             btnGuardar.Enabled = true;
             if (guardado)
             {

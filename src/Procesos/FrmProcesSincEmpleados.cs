@@ -211,7 +211,8 @@ namespace Integrador_CYTATOR_a_Nominas.Procesos
                                          , servidorCONTPAQiNominas
                                          , usuarioCONTPAQiNominas
                                          , passCONTPAQiNominas
-                                         , baseDatosCONTPAQiNominas };
+                                         , baseDatosCONTPAQiNominas
+                                         , DgvEmpleado.CurrentRow.Cells["cIDMov"].Value.ToString() };
                     FrmEditarMovto fe = new FrmEditarMovto();
                     fe.informacionMovimiento = infoEdit;
                     fe.ShowDialog();
@@ -304,7 +305,7 @@ namespace Integrador_CYTATOR_a_Nominas.Procesos
                                 IsBackgroundRunning = true;
                                 // A pending row is removed only after its movement was applied, so
                                 // a failed row stays listed for another attempt.
-                                ResultadoSincronizacion = await metodos.BajaIDSEmployee(dr["cID"].ToString(), dr["cClave"].ToString(), servidorCONTPAQiNominas, usuarioCONTPAQiNominas, passCONTPAQiNominas, baseDatosCONTPAQiNominas);
+                                ResultadoSincronizacion = await metodos.BajaIDSEmployee(dr["IDMov"].ToString(), dr["cClave"].ToString(), servidorCONTPAQiNominas, usuarioCONTPAQiNominas, passCONTPAQiNominas, baseDatosCONTPAQiNominas);
                                 IsBackgroundRunning = false;
                             }
                             else

@@ -58,8 +58,8 @@ namespace Integrador_CYTATOR_a_Nominas.Procesos
             if (dtEmpresas != null && dtEmpresas.Rows.Count > 0)
             {
                 CbEmpresas.DataSource = dtEmpresas;
-                CbEmpresas.DisplayMember = "RazonSocial";
-                CbEmpresas.ValueMember = "CveEmpresa";
+                CbEmpresas.DisplayMember = "cNombreEmpresa";
+                CbEmpresas.ValueMember = "cBaseDatos";
                 // No company is preselected. BtnCons refuses to query until the user picks one.
                 CbEmpresas.SelectedIndex = -1;
             }

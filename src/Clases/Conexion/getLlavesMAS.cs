@@ -1,17 +1,17 @@
 namespace Integrador_CYTATOR_a_Nominas.Clases.Conexion
 {
     /// <summary>
-    /// Nombres de la tabla de empresas de Nóminas y de sus columnas, en la base de datos del
-    /// Integrador (acceso AccesoSQL).
+    /// Names of the payroll companies table and its columns, in the integrator's database
+    /// ([AccesoSQL] settings).
     /// </summary>
     static class getLlavesMAS
     {
         public const string TablaMAEMAS = "Empresa";
-        public const string Empresa = "Empresa";
-        public const string BD = "BaseDatos";
-        public const string Instancia = "Instancia";
-        public const string Usuario = "Usuario";
-        public const string Password = "Password";
-        public const string UnidadNegocio = "UnidadNegocio";
+        public const string Empresa = "cNombreEmpresa";
+        public const string BD = "cBaseDatos";
+        public const string Instancia = "cServidor";
+        public const string Usuario = "cUsuarioSQL";
+        public const string Password = "cPasswordSQL";
+        public const string UnidadNegocio = "cCYTATOR";
     }
 }
