@@ -6,7 +6,7 @@ namespace Integrador_CYTATOR_a_Nominas
     static class Program
     {
         /// <summary>
-        /// Punto de entrada principal de la aplicación.
+        /// The main entry point for the application.
         /// </summary>
         [STAThread]
         static void Main()

@@ -7,7 +7,7 @@ using MetroFramework.Controls;
 namespace Integrador_CYTATOR_a_Nominas.Acercade
 {
     /// <summary>
-    /// Muestra el nombre y la versión del programa, tomados de su ensamblado
+    /// Shows the program's name and version, taken from its assembly
     /// </summary>
     public class FrmAcercaDe : MetroFramework.Forms.MetroForm
     {

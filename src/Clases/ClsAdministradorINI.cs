@@ -5,8 +5,8 @@ using System.IO;
 namespace Integrador_CYTATOR_a_Nominas.Clases
 {
     /// <summary>
-    /// Lee y escribe valores de un archivo .ini ([Seccion], Llave=Valor). Un valor que no existe
-    /// se lee como cadena vacía; al escribir se crean el archivo, la sección o la llave que falten.
+    /// Reads and writes values of an .ini file ([Section], Key=Value). A missing value reads as an
+    /// empty string; writing creates the file, section or key that is missing.
     /// </summary>
     class ClsAdministradorINI
     {
@@ -21,7 +21,7 @@ namespace Integrador_CYTATOR_a_Nominas.Clases
 
         #region METODOS
         /// <summary>
-        /// Escribe el valor de la llave dentro de la sección indicada
+        /// Writes the key's value in the given section
         /// </summary>
         public void IniWriteValue(string Section, string Key, string Value)
         {
@@ -59,7 +59,7 @@ namespace Integrador_CYTATOR_a_Nominas.Clases
         }
 
         /// <summary>
-        /// Lee el valor de la llave dentro de la sección indicada; "" si el archivo, la sección o la llave no existen
+        /// Reads the key's value in the given section; "" when the file, section or key does not exist
         /// </summary>
         public string IniReadValue(string Section, string Key)
         {

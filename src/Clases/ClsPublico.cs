@@ -1,23 +1,23 @@
 namespace Integrador_CYTATOR_a_Nominas.Clases
 {
     /// <summary>
-    /// Valores públicos compartidos por las consultas de sincronización
+    /// Public values shared by the sync queries
     /// </summary>
     static class ClsPublico
     {
         /// <summary>
-        /// Base de datos de Nóminas que se antepone a las tablas de nómina (base.dbo.tabla)
+        /// Payroll database put before the payroll tables (base.dbo.table)
         /// </summary>
         public static string tablaNomina = "";
     }
 
     /// <summary>
-    /// Datos de la base de origen
+    /// Source database data
     /// </summary>
     static class Master
     {
         /// <summary>
-        /// Nombre de la base de origen con el que se etiquetan las empresas
+        /// Name of the source database the companies are tagged with
         /// </summary>
         public static string BaseOrigen = "";
     }

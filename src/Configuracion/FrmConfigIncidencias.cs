@@ -8,12 +8,12 @@ using MetroFramework.Controls;
 namespace Integrador_CYTATOR_a_Nominas.Configuracion
 {
     /// <summary>
-    /// Muestra la configuración de incidencias por unidad de negocio (SELECT_ConfiguracionIncidencias)
+    /// Shows the incidence settings per business unit (SELECT_ConfiguracionIncidencias)
     /// </summary>
     public class FrmConfigIncidencias : MetroFramework.Forms.MetroForm
     {
         /// <summary>
-        /// Tabla de configuración de incidencias y sus columnas
+        /// Incidence settings table and its columns
         /// </summary>
         public static class MAS
         {

@@ -7,9 +7,9 @@ using MetroFramework.Controls;
 namespace Integrador_CYTATOR_a_Nominas.Configuracion
 {
     /// <summary>
-    /// Registra (opcion NUEVA) o cambia (opcion EDITAR, por IDLicencia) la licencia de la empresa.
-    /// La licencia se guarda solo cuando ClsLicencia la acepta como activa para RFCEmpresa; entonces
-    /// estatusLicencia es verdadero y tiempoMandar, cantidadMandar y fechaVenceLicMandar traen sus datos.
+    /// Registers (opcion NUEVA) or changes (opcion EDITAR, by IDLicencia) the company's licence. It
+    /// is saved only when ClsLicencia accepts it as active for RFCEmpresa; then estatusLicencia is
+    /// true and tiempoMandar, cantidadMandar and fechaVenceLicMandar hold its data.
     /// </summary>
     public class FrmLicencia : MetroFramework.Forms.MetroForm
     {
@@ -55,7 +55,7 @@ namespace Integrador_CYTATOR_a_Nominas.Configuracion
 
         #region Metodos
         /// <summary>
-        /// Valida la licencia y solo si ClsLicencia la da por activa la guarda (SELECT_Licencia "A" o "U")
+        /// Validates the licence and saves it (SELECT_Licencia "A" or "U") only when ClsLicencia finds it active
         /// </summary>
         public void GuardarLicencia(string licencia)
         {

@@ -8,8 +8,8 @@ using MetroFramework.Controls;
 namespace Integrador_CYTATOR_a_Nominas.Procesos
 {
     /// <summary>
-    /// Lista las incidencias de la unidad de negocio (SELECT_IncidenciasNom10022) para elegir la
-    /// que se escribe en la celda del día. estatus es verdadero solo al aceptar una incidencia.
+    /// Lists the business unit's incidences (SELECT_IncidenciasNom10022) to add to the day cell's
+    /// comma-separated list. estatus is true only when the list is accepted.
     /// </summary>
     public class FrmAgregarEditarIncidencias : MetroFramework.Forms.MetroForm
     {
@@ -59,7 +59,10 @@ namespace Integrador_CYTATOR_a_Nominas.Procesos
         {
             if (e.RowIndex > -1 && dgvIncidencias.Columns.Contains("INCIDENCIA"))
             {
-                txtIncidenciaSeleccionada.Text = Convert.ToString(dgvIncidencias.Rows[e.RowIndex].Cells["INCIDENCIA"].Value);
+                // The incidence joins the day's list instead of replacing its other entries.
+                string incidencia = Convert.ToString(dgvIncidencias.Rows[e.RowIndex].Cells["INCIDENCIA"].Value);
+                string lista = txtIncidenciaSeleccionada.Text.Trim().TrimEnd(',');
+                txtIncidenciaSeleccionada.Text = lista.Length > 0 ? lista + "," + incidencia : incidencia;
             }
         }
 

@@ -5,8 +5,8 @@ using MetroFramework.Controls;
 namespace Integrador_CYTATOR_a_Nominas.Procesos
 {
     /// <summary>
-    /// Ventana no modal que se muestra mientras un proceso en segundo plano trabaja; el proceso
-    /// la muestra y la oculta con Visible.
+    /// Modeless window shown while a background process works; the process shows and hides it
+    /// through Visible.
     /// </summary>
     public class FrmMensajeProceso : MetroFramework.Forms.MetroForm
     {

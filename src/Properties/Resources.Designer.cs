@@ -1,7 +1,7 @@
 namespace Integrador_CYTATOR_a_Nominas.Properties
 {
     /// <summary>
-    /// Imágenes del programa (Properties/Resources.resx)
+    /// The program's images (Properties/Resources.resx)
     /// </summary>
     internal class Resources
     {

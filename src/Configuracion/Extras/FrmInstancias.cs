@@ -8,8 +8,8 @@ using MetroFramework.Controls;
 namespace Integrador_CYTATOR_a_Nominas.Configuracion.Extras
 {
     /// <summary>
-    /// Lista las instancias de SQL Server que encuentra el framework en la red, con
-    /// servidor\instancia en la columna 0. estatus es verdadero solo al aceptar una instancia.
+    /// Lists the SQL Server instances the framework finds on the network, with server\instance in
+    /// column 0. estatus is true only when an instance is accepted.
     /// </summary>
     public class FrmInstancias : MetroFramework.Forms.MetroForm
     {
