@@ -72,8 +72,8 @@ namespace Integrador_CYTATOR_a_Nominas.Clases
                     finally
                     {
                         // The connection is closed whether the statement succeeded or failed. The
-                        // check avoids closing one that never opened.
-                        if (con.State == ConnectionState.Open) con.Close();
+                        // check avoids closing one that never opened, or that ConexionSQL could not give.
+                        if (con != null && con.State == ConnectionState.Open) con.Close();
                     }
                 }
                 catch (Exception ex)
@@ -197,7 +197,7 @@ namespace Integrador_CYTATOR_a_Nominas.Clases
                 finally
                 {
                     // Closes whichever connection con holds at this point.
-                    if (con.State == ConnectionState.Open) con.Close();
+                    if (con != null && con.State == ConnectionState.Open) con.Close();
                 }
             });
             return res;

@@ -1,6 +1,9 @@
+using System.Data;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using Integrador_CYTATOR_a_Nominas.Clases;
+using Integrador_CYTATOR_a_Nominas.Configuracion;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -8,68 +11,142 @@ using Xunit;
 namespace Integrador.Tests
 {
     /// <summary>
-    /// Escribe Config.ini junto al ejecutable como lo hace Configuración → Conexión
+    /// Writes Config.ini next to the executable as Configuración → Conexión does
     /// </summary>
     static class Config
     {
+        public const string Servidor = "127.0.0.1;Connect Timeout=1";
+        /// <summary>What the driver reports when nothing listens on this machine</summary>
+        public const string FallaDelDriver = "SNI_ERROR_40";
+        /// <summary>What the code reports when it hands the null connection of a failed ConexionSQL on</summary>
+        public const string SinConexion = "Connection property has not been initialized";
+        public static readonly string Ruta = Path.GetDirectoryName(Application.ExecutablePath) + "\\Config.ini";
+
         public static void Guardar(params string[] acceso)
         {
-            string ruta = Path.GetDirectoryName(Application.ExecutablePath) + "\\Config.ini";
-            File.Delete(ruta);
+            File.Delete(Ruta);
             Assert.False(new ClsMetodos().INSERT_Acceso(acceso));
         }
 
-        /// <summary>Los dos accesos apuntan a esta máquina, donde no hay SQL Server</summary>
+        /// <summary>Both accesses name this machine, where no SQL Server listens</summary>
         public static void EstaMaquina()
         {
-            Guardar("127.0.0.1;Connect Timeout=1", "sa", "clave", "master", "127.0.0.1;Connect Timeout=1", "sa", "clave", "CYTATOR");
+            Guardar(Servidor, "sa", "clave", "master", Servidor, "sa", "clave", "CYTATOR");
         }
     }
 
+    /// <summary>
+    /// Configuración → Conexión and Configuración → Incidencias
+    /// </summary>
     public class ConfiguracionTests
     {
         [Fact]
-        public void GuardarAcceso_SeLeeDeNuevoDeConfigIni()
+        public void Guardar_EscribeConfigIniYLaVentanaLoMuestraDeNuevo()
         {
-            Config.Guardar("srv", "usr", "p=1", "master", "srvC", "usrC", "pC", "bdC");
-            Config.Guardar("srv2", "usr", "p=1", "master", "srvC", "usrC", "pC", "bdC");
+            File.Delete(Config.Ruta);
+            FrmConfigConexion conexion = new FrmConfigConexion();
+            Mensajes.En(conexion, () =>
+            {
+                Forma.Control<TextBox>(conexion, "txtServidorMI").Text = Config.Servidor;
+                Forma.Control<TextBox>(conexion, "txtUsuarioMI").Text = "sa";
+                Forma.Control<TextBox>(conexion, "txtPassMI").Text = "p=1";
+                Forma.Control<TextBox>(conexion, "txtServidorCYTATOR").Text = Config.Servidor;
+                Forma.Control<TextBox>(conexion, "txtUsuarioCYTATOR").Text = "usrC";
+                Forma.Control<TextBox>(conexion, "txtPassCYTATOR").Text = "pC";
+                Forma.Control<ComboBox>(conexion, "cbBD_CYTATOR").Text = "CYTATOR";
+                Forma.Clic(conexion, "btnGuardar");
+            }, "Configuración guardada correctamente", Config.FallaDelDriver);
 
-            Assert.Equal(new[] { "srv2", "usr", "p=1", "master", "srvC", "usrC", "pC", "bdC" }, new ClsMetodos().SELECT_Acceso());
+            Assert.Equal(new[] { "[AccesoSQL]", "Server=" + Config.Servidor, "Usuario=sa", "Password=p=1", "Bd=master",
+                "[AccesoCYTATOR]", "Server=" + Config.Servidor, "Usuario=usrC", "Password=pC", "Bd=CYTATOR" }, File.ReadAllLines(Config.Ruta));
+
+            FrmConfigConexion otra = new FrmConfigConexion();
+            string[] mostrados = null;
+            Mensajes.En(otra, () => mostrados = new[] { "txtServidorMI", "txtUsuarioMI", "txtPassMI", "txtServidorCYTATOR", "txtUsuarioCYTATOR", "txtPassCYTATOR" }
+                .Select(c => Forma.Control<TextBox>(otra, c).Text).ToArray(), Config.SinConexion);
+            Assert.Equal(new[] { Config.Servidor, "sa", "p=1", Config.Servidor, "usrC", "pC" }, mostrados);
         }
 
         [Fact]
-        public void Licencia_ElDecodificadorRechaza()
+        public void ProbarConexion_ReportaQueNoConecta()
         {
-            ClsLicencia licencia = new ClsLicencia();
+            File.Delete(Config.Ruta);
+            FrmConfigConexion conexion = new FrmConfigConexion();
 
-            Assert.True(licencia.VALIDATE_Licencia("cualquier texto", "", "RFC010101AAA"));
-            Assert.Equal("Inactivo", licencia.mensajeError);
-            Assert.Equal("", licencia.estatusLicencia);
+            Mensajes.En(conexion, () =>
+            {
+                Forma.Control<TextBox>(conexion, "txtServidorMI").Text = Config.Servidor;
+                Forma.Control<TextBox>(conexion, "txtUsuarioMI").Text = "sa";
+                Forma.Control<TextBox>(conexion, "txtPassMI").Text = "clave";
+                Forma.Clic(conexion, "btnTestBDMI");
+            }, "Ocurrió un error: Error, No se ha podido conectar al SQL");
         }
 
         [Fact]
-        public void ConfiguracionIncidencias_SinServidorReportaLaFallaDelDriver()
+        public void ListarBasesYUnidades_ReportanLaConexion()
+        {
+            ClsMetodos cytator = new ClsMetodos(), nominas = new ClsMetodos(), unidades = new ClsMetodos();
+
+            cytator.SELECT_BaseDatos_CYTATOR(Config.Servidor, "sa", "clave");
+            nominas.SELECT_BaseDatosNominas(Config.Servidor, "sa", "clave");
+            unidades.SELECT_UnidadNegocio(Config.Servidor, "sa", "clave", "CYTATOR");
+
+            Assert.Contains(Config.SinConexion, cytator.mensajeError);
+            Assert.Contains(Config.SinConexion, nominas.mensajeError);
+            Assert.Contains(Config.SinConexion, unidades.mensajeError);
+        }
+
+        [Fact]
+        public void AgregarYEliminarEmpresa_ReportanLaConexion()
         {
             Config.EstaMaquina();
-            ClsMetodos metodos = new ClsMetodos();
+            ClsMetodos agregar = new ClsMetodos(), eliminar = new ClsMetodos();
 
-            metodos.SELECT_ConfiguracionIncidencias();
+            Assert.True(agregar.INSERT_Empresas("Empresa", "BD", Config.Servidor, "sa", "clave", "UN1"));
+            Assert.True(eliminar.DELETE_Empresas("1"));
 
-            Assert.True(metodos.error);
-            Assert.NotEqual("", metodos.mensajeError);
-            Assert.NotEqual("No se ha configurado el acceso a SQL. Consulte al administrador", metodos.mensajeError);
+            Assert.Contains(Config.SinConexion, agregar.mensajeError);
+            Assert.Contains(Config.SinConexion, eliminar.mensajeError);
         }
 
         [Fact]
-        public void ConfiguracionIncidencias_SinAccesoDaElMensajeDelCodigo()
+        public void Licencia_LeeLaEmpresaDelGridYReportaLaFallaDelDriver()
         {
             Config.Guardar("", "", "", "", "", "", "", "");
-            ClsMetodos metodos = new ClsMetodos();
+            FrmConfigConexion conexion = new FrmConfigConexion();
+            DataTable empresas = new DataTable();
+            foreach (string c in new[] { "cNombreEmpresa", "cBaseDatos", "cServidor", "cUsuarioSQL", "cPasswordSQL", "cCYTATOR" }) empresas.Columns.Add(c);
+            empresas.Rows.Add("Empresa", "BD", Config.Servidor, "sa", "clave", "UN1");
 
-            metodos.SELECT_ConfiguracionIncidencias();
+            Mensajes.En(conexion, () =>
+            {
+                Forma.Control<DataGridView>(conexion, "dgvEmpresasNominas").DataSource = empresas;
+                Forma.Clic(conexion, "btnLicencia");
+            }, Config.FallaDelDriver, Config.FallaDelDriver, "FrmInfoLicencia");
+        }
 
-            Assert.True(metodos.error);
-            Assert.Equal("No se ha configurado el acceso a SQL. Consulte al administrador", metodos.mensajeError);
+        [Fact]
+        public void LicenciaNueva_ElDecodificadorLaRechazaYNoSeGuarda()
+        {
+            FrmLicencia licencia = new FrmLicencia { opcion = "NUEVA", RFCEmpresa = "RFC010101AAA", datosAcceso = new[] { Config.Servidor, "sa", "clave", "Empresa" } };
+
+            Mensajes.Al(() => licencia.GuardarLicencia("texto de licencia"), "La licencia no es válida para la empresa");
+
+            Assert.False(licencia.estatusLicencia);
+        }
+
+        [Fact]
+        public void Incidencias_ReportanElAcceso()
+        {
+            Config.EstaMaquina();
+            ClsMetodos sinServidor = new ClsMetodos();
+            sinServidor.SELECT_ConfiguracionIncidencias();
+            Config.Guardar("", "", "", "", "", "", "", "");
+            ClsMetodos sinAcceso = new ClsMetodos();
+            sinAcceso.SELECT_ConfiguracionIncidencias();
+
+            Assert.Contains(Config.SinConexion, sinServidor.mensajeError);
+            Assert.Equal("No se ha configurado el acceso a SQL. Consulte al administrador", sinAcceso.mensajeError);
         }
     }
 }

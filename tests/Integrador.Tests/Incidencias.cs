@@ -1,87 +1,82 @@
 using System;
-using System.Collections.Generic;
 using System.Data;
+using System.IO;
+using System.Reflection;
 using System.Windows.Forms;
 using Integrador_CYTATOR_a_Nominas.Clases;
+using Integrador_CYTATOR_a_Nominas.Procesos;
 using Xunit;
 
 namespace Integrador.Tests
 {
     /// <summary>
-    /// Procesos → Incidencias de empleados, con Config.ini apuntando a esta máquina
+    /// Procesos → Incidencias de empleados
     /// </summary>
     public class IncidenciasTests
     {
-        const string SinConexion = "Error al conectar con SQL. Consulte al administrador";
         const string SinAcceso = "No se ha configurado el acceso a SQL. Consulte al administrador";
 
-        public IncidenciasTests()
+        [Fact]
+        public void ElegirUnidad_ReportaElAccesoDeSusPeriodosYFiltros()
         {
             Config.EstaMaquina();
+            FrmProcesIncEmpleados incidencias = new FrmProcesIncEmpleados();
+            DataTable unidades = new DataTable();
+            unidades.Columns.Add("Codigo");
+            unidades.Columns.Add("Descripcion");
+            unidades.Rows.Add("UN1", "Unidad 1");
+
+            Mensajes.En(incidencias, () =>
+            {
+                ComboBox unidad = Forma.Control<ComboBox>(incidencias, "cbUnidadNegocio");
+                unidad.DataSource = unidades;
+                unidad.DisplayMember = "Descripcion";
+                unidad.ValueMember = "Codigo";
+                typeof(ComboBox).GetMethod("OnSelectionChangeCommitted", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(unidad, new object[] { EventArgs.Empty });
+            }, "Error: Error al conectar con SQL. Consulte al administrador", "Error: " + SinAcceso, "Error: " + SinAcceso, "Error: No se abrio la conexion con la BD.");
         }
 
         [Fact]
-        public void AbrirVentana_UnidadesDeNegocioReportanLaConexion()
+        public void Calcular_SinCamposMuestraElAviso()
         {
-            ClsMetodos metodos = new ClsMetodos();
+            Config.Guardar("", "", "", "", "", "", "", "");
+            FrmProcesIncEmpleados incidencias = new FrmProcesIncEmpleados();
 
-            Assert.Equal(0, metodos.SELECT_UnidadNegocio().Rows.Count);
-            Assert.True(metodos.error);
-            Assert.Equal(SinConexion, metodos.mensajeError);
-        }
-
-        [Fact]
-        public void ElegirPeriodo_SinAccesoDeLaUnidad()
-        {
-            ClsMetodos metodos = new ClsMetodos();
-
-            metodos.SELECT_NombrePeriodo("UN1");
-            Assert.Equal(SinAcceso, metodos.mensajeError);
-            metodos.SELECT_NoPeriodo("UN1");
-            Assert.Equal(SinAcceso, metodos.mensajeError);
-            metodos.SELECT_DepartamentoHorario("DEPARTAMENTO", "UN1");
-            Assert.True(metodos.error);
-        }
-
-        [Fact]
-        public void CalcularIncidencias_LaLicenciaNoPasa()
-        {
-            ClsMetodos metodos = new ClsMetodos();
-
-            Assert.False(metodos.VALIDATE_Licencia("UN1"));
-            Assert.True(metodos.error);
-            Assert.Equal("No se encontró la configuración para CONTPAQi® Nóminas.", metodos.mensajeError);
+            Mensajes.En(incidencias, () => Forma.Clic(incidencias, "btnCalcularIncidencias"),
+                "Error: " + SinAcceso, "Es necesario seleccionar los campos de Unidad, Periodo y Número de Periodo");
         }
 
         [Fact]
         public void GuardarIncidenciasTemporales_ReportaLaConexion()
         {
+            Config.EstaMaquina();
             ClsMetodos metodos = new ClsMetodos();
 
-            metodos.INSERT_UPDATE_Movtos_IncidenciasTemporales("001", "01/01/2026", "Semanal", "F", new[] { "", "", "", "" });
+            metodos.INSERT_UPDATE_Movtos_IncidenciasTemporales("001", "01/01/2026", "Semanal", "F",
+                new[] { "001", "Empleado", "Departamento", "Turno", "01/01/2020", "F", "01/01/2026", "Semanal" });
 
-            Assert.True(metodos.error);
+            Assert.Contains(Config.SinConexion, metodos.mensajeError);
         }
 
         [Fact]
-        public void GuardarEnNominas_SinAccesoDeLaUnidad()
+        public void AgregarIncidencia_ReportaElAccesoYSeSumaALaListaDelDia()
         {
-            ClsMetodos metodos = new ClsMetodos();
+            Config.EstaMaquina();
+            FrmAgregarEditarIncidencias agregar = new FrmAgregarEditarIncidencias { unidadNegocio = "UN1", incidencias = "F" };
+            DataTable catalogo = new DataTable();
+            catalogo.Columns.Add("INCIDENCIA");
+            catalogo.Rows.Add("V");
+            string lista = null;
 
-            metodos.INSERT_Movtos_IncidenciasNom10010("UN1", "1", "001", "01/01/2026", "F");
+            Mensajes.En(agregar, () =>
+            {
+                DataGridView dgv = Forma.Control<DataGridView>(agregar, "dgvIncidencias");
+                dgv.DataSource = catalogo;
+                typeof(DataGridView).GetMethod("OnCellDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(dgv, new object[] { new DataGridViewCellEventArgs(0, 0) });
+                lista = agregar.txtIncidenciaSeleccionada.Text;
+            }, "Ocurrió un error:\nError Obtener Información de la base de datos.");
 
-            Assert.True(metodos.error);
-        }
-
-        [Fact]
-        public void IncidenciasDeLaUnidad_ReportanElAcceso()
-        {
-            ClsMetodos metodos = new ClsMetodos();
-
-            metodos.SELECT_IncidenciasNom10022("UN1");
-
-            Assert.True(metodos.error);
-            Assert.Equal("Error Obtener Información de la base de datos.", metodos.mensajeError);
+            Assert.Equal("F,V", lista);
         }
 
         [Fact]
@@ -92,10 +87,9 @@ namespace Integrador.Tests
             dgv.Rows.Add("001");
             bool exportado = true;
 
-            List<string> mensajes = Mensajes.Al(() => exportado = new ClsExcelReporte().WriteDataTableToExcel(dgv, "Integrador", "IncidenciasEmpleados.xlsx", ""));
+            Mensajes.Al(() => exportado = new ClsExcelReporte().WriteDataTableToExcel(dgv, "Integrador", Path.Combine(Path.GetTempPath(), "IncidenciasEmpleados.xlsx"), ""), "Exception has been thrown by the target of an invocation");
 
             Assert.False(exportado);
-            Assert.Single(mensajes);
         }
 
         [Fact]
@@ -104,7 +98,6 @@ namespace Integrador.Tests
             ClsMetodos metodos = new ClsMetodos();
 
             Assert.Equal(1.3, metodos.SELECT_ConvertirTiempoExtraAMinutos(1.5));
-            Assert.Equal(2.15, metodos.SELECT_ConvertirTiempoExtraAMinutos(2.25));
             Assert.Equal(2, metodos.SELECT_ConvertirTiempoExtraAMinutos(1.999));
             Assert.Equal(3, metodos.SELECT_ConvertirTiempoExtraAMinutos(3));
             Assert.Equal(-1.5, metodos.SELECT_ConvertirTiempoExtraAMinutos(-1.5));

@@ -4,54 +4,145 @@ using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
+using Xunit;
 
 namespace Integrador.Tests
 {
     /// <summary>
-    /// Cierra los cuadros de mensaje que muestra el código mientras corre una acción y devuelve sus textos
+    /// Runs a step as the program would, with a Windows Forms message loop, while another thread
+    /// reads and closes every message box and window the step opens
     /// </summary>
     static class Mensajes
     {
-        public static List<string> Al(Action accion)
+        const int Segundos = 20;
+
+        /// <summary>
+        /// Fails when a box or window matches none of esperados (texts a box contains, or window
+        /// type names), or when one of esperados is not seen in time. Returns what was seen.
+        /// </summary>
+        public static List<string> Al(Action accion, params string[] esperados)
         {
-            List<string> textos = new List<string>();
+            return En(null, accion, esperados);
+        }
+
+        /// <summary>Shows ventana first (its Load runs), then the step, on ventana's message loop; ventana stays open until the end</summary>
+        public static List<string> En(Form ventana, Action accion, params string[] esperados)
+        {
+            HashSet<Form> conocidas = new HashSet<Form>(Application.OpenForms.Cast<Form>());
+            if (ventana != null) conocidas.Add(ventana);
+            List<string> vistos = new List<string>();
             bool terminado = false;
             Thread cerrador = new Thread(() =>
             {
                 while (!Volatile.Read(ref terminado))
                 {
-                    foreach (Form f in Application.OpenForms.Cast<Form>().ToList().Where(f => f.GetType().Name.Contains("MessageBox")))
+                    Form[] nuevas;
+                    try
                     {
-                        f.Invoke((Action)(() =>
-                        {
-                            lock (textos) textos.Add(string.Join(" ", Textos(f)));
-                            f.Close();
-                        }));
+                        lock (conocidas) nuevas = Application.OpenForms.Cast<Form>().Where(f => !conocidas.Contains(f)).ToArray();
                     }
-                    Thread.Sleep(100);
+                    catch (InvalidOperationException)
+                    {
+                        nuevas = new Form[0];
+                    }
+                    foreach (Form f in nuevas)
+                    {
+                        try
+                        {
+                            IAsyncResult r = f.BeginInvoke((Action)(() =>
+                            {
+                                lock (conocidas)
+                                {
+                                    // Only the newest window is closed: closing one under a nested modal loop leaves that loop running
+                                    if (!f.Visible || Application.OpenForms[Application.OpenForms.Count - 1] != f || !conocidas.Add(f)) return;
+                                }
+                                lock (vistos) vistos.Add(f.GetType().Name.Contains("MessageBox") ? string.Join(" ", Textos(f)) : f.GetType().Name);
+                                f.Close();
+                            }));
+                            r.AsyncWaitHandle.WaitOne(2000);
+                        }
+                        catch (Exception e) when (e is ObjectDisposedException || e is InvalidOperationException)
+                        {
+                            // Closed, or not yet created, between the read and the BeginInvoke
+                        }
+                    }
+                    Thread.Sleep(50);
                 }
             });
+            SynchronizationContext anterior = SynchronizationContext.Current;
+            // A window's async handlers resume on its loop; a step that blocks on a task keeps the plain context
+            if (ventana != null) SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
             cerrador.Start();
             try
             {
-                accion();
+                ventana?.Show();
+                accion?.Invoke();
+                DateTime limite = DateTime.Now.AddSeconds(Segundos);
+                while (DateTime.Now < limite && Faltantes(esperados, vistos).Any()) Esperar(100);
+                Esperar(700);
             }
             finally
             {
                 Volatile.Write(ref terminado, true);
                 cerrador.Join();
+                ventana?.Close();
+                SynchronizationContext.SetSynchronizationContext(anterior);
             }
-            return textos;
+            lock (vistos)
+            {
+                Assert.True(!Faltantes(esperados, vistos).Any() && vistos.Count == esperados.Length,
+                    "Expected: " + string.Join(" / ", esperados) + "\nSeen: " + string.Join(" / ", vistos));
+                return vistos.ToList();
+            }
+        }
+
+        private static IEnumerable<string> Faltantes(string[] esperados, List<string> vistos)
+        {
+            List<string> libres;
+            lock (vistos) libres = vistos.ToList();
+            foreach (string e in esperados)
+            {
+                string visto = libres.FirstOrDefault(v => v.Contains(e));
+                if (visto == null) yield return e;
+                else libres.Remove(visto);
+            }
+        }
+
+        private static void Esperar(int milisegundos)
+        {
+            DateTime hasta = DateTime.Now.AddMilliseconds(milisegundos);
+            while (DateTime.Now < hasta)
+            {
+                Application.DoEvents();
+                Thread.Sleep(10);
+            }
         }
 
         private static IEnumerable<string> Textos(Control c)
         {
-            // El texto del mensaje no es un control: se lee del campo de texto del cuadro
+            // Mono keeps the box's message in a field, not in a control
             FieldInfo texto = c.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
             if (texto != null) yield return (string)texto.GetValue(c);
             yield return c.Text;
             foreach (Control h in c.Controls)
                 foreach (string t in Textos(h)) yield return t;
+        }
+    }
+
+    /// <summary>
+    /// Reaches a form's controls and handlers as its designer wires them
+    /// </summary>
+    static class Forma
+    {
+        public static T Control<T>(object forma, string nombre)
+        {
+            return (T)forma.GetType().GetField(nombre, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(forma);
+        }
+
+        /// <summary>Clicks a button of a shown form, as a user would</summary>
+        public static void Clic(object forma, string boton)
+        {
+            Control<Button>(forma, boton).PerformClick();
         }
     }
 }

@@ -1,15 +1,19 @@
-using System.Collections.Generic;
+using System;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
 using Integrador_CYTATOR_a_Nominas.Clases;
+using Integrador_CYTATOR_a_Nominas.Procesos;
 using Xunit;
 
 namespace Integrador.Tests
 {
     /// <summary>
-    /// Procesos → Sincronizar empleados y Sincronizar sistemas, con Config.ini apuntando a esta máquina
+    /// Procesos → Sincronizar empleados and Sincronizar sistemas, with Config.ini naming this machine
     /// </summary>
     public class SincronizacionTests
     {
-        const string Servidor = "127.0.0.1;Connect Timeout=1";
+        readonly string[] empresa = { Config.Servidor, "sa", "clave", "Empresa" };
 
         public SincronizacionTests()
         {
@@ -17,50 +21,107 @@ namespace Integrador.Tests
         }
 
         [Fact]
-        public void BuscarMovimientos_ReportaLaConexion()
+        public void BuscarMovimientos_ReportaLaFallaDelDriver()
         {
             ClsMetodos metodos = new ClsMetodos();
 
-            Assert.Equal(0, metodos.SELECT_Empleados(Servidor, "sa", "clave", "Empresa").Result.Rows.Count);
-            Assert.True(metodos.error);
+            metodos.SELECT_Empleados(empresa[0], empresa[1], empresa[2], empresa[3]).Wait();
+
+            Assert.Contains(Config.FallaDelDriver, metodos.mensajeError);
         }
 
         [Fact]
-        public void EditarMovimiento_NoRegistraSinConexion()
+        public void EditarMovimiento_SinRegistrarElNuevoNoQuitaElAnterior()
         {
-            Assert.False(new ClsMetodos().ReactivaIDSEmployee("001", "BAJA", Servidor, "sa", "clave", "Empresa").Result);
+            FrmEditarMovto editar = new FrmEditarMovto { informacionMovimiento = new[] { "001", "001", "ALTA", "Empleado", Config.Servidor, "sa", "clave", "Empresa", "7" } };
+
+            Mensajes.En(editar, () =>
+            {
+                Forma.Control<ComboBox>(editar, "cbMovimiento").SelectedItem = "BAJA";
+                Forma.Clic(editar, "btnGuardar");
+            }, Config.FallaDelDriver);
         }
 
         [Fact]
-        public void SincronizarAlta_NoSeAplicaSinConexion()
+        public void EliminarMovimiento_MuestraLaFalla()
         {
-            string[] informacion = { Servidor, "sa", "clave", "Empresa", "UN1", "1", "001", "dd/MM/yyyy" };
-            bool aplicado = true;
+            bool eliminado = true;
 
-            Mensajes.Al(() => aplicado = new ClsMetodos().AltaEmpleado(informacion).Result);
+            Mensajes.Al(() => eliminado = new ClsMetodos().BajaIDSEmployee("7", "001", empresa[0], empresa[1], empresa[2], empresa[3]).Result, Config.SinConexion);
 
-            Assert.False(aplicado);
+            Assert.False(eliminado);
         }
 
         [Fact]
-        public void ConsultarCatalogo_SinAccesoDeLaEmpresa()
+        public void SincronizarMovimientos_CadaTipoReportaLaFalla()
+        {
+            string[] movimiento = { Config.Servidor, "sa", "clave", "Empresa", "UN1", "001", "001", "dd/MM/yyyy" };
+            ClsMetodos alta = new ClsMetodos(), cambio = new ClsMetodos(), reingreso = new ClsMetodos(), baja = new ClsMetodos();
+
+            Assert.False(alta.AltaEmpleado(movimiento).Result);
+            Assert.False(cambio.CambiosEmpleados(movimiento).Result);
+            Assert.False(reingreso.ReingresoEmpleado(movimiento, true).Result);
+            Assert.False(baja.BajaEmpleado(movimiento).Result);
+
+            Assert.StartsWith("ERROR: ", alta.mensajeError);
+            foreach (ClsMetodos m in new[] { cambio, reingreso, baja })
+                Assert.StartsWith("ExisteErrorAlIniciarOpcionRegresarVersion", m.mensajeError);
+        }
+
+        [Fact]
+        public void TipoDeEmpleado_ConsultarLlenaElGridYSincronizarReportaCadaFila()
+        {
+            FrmProcesSincSistemas sistemas = new FrmProcesSincSistemas();
+            string[] tipos = null;
+
+            Mensajes.En(sistemas, () =>
+            {
+                ComboBox empresas = Forma.Control<ComboBox>(sistemas, "CbEmpresas");
+                empresas.Items.Add("Empresa");
+                empresas.SelectedIndex = 0;
+                Forma.Control<RadioButton>(sistemas, "RBTiposE").Checked = true;
+                Forma.Clic(sistemas, "BtnCons");
+                DataGridView grid = Forma.Control<DataGridView>(sistemas, "DgvSistemas");
+                tipos = grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[1].Value + "=" + r.Cells[2].Value).ToArray();
+                Forma.Control<CheckBox>(sistemas, "ChkTEmpleados").Checked = true;
+                Forma.Clic(sistemas, "BtnSync");
+            }, Config.SinConexion, Config.SinConexion);
+
+            Assert.Equal(new[] { "Departamento=Interfaz", "Puesto=Interfaz" }, tipos);
+        }
+
+        [Fact]
+        public void ConsultarCatalogo_ReportaElAccesoDeLaEmpresa()
         {
             ClsMetodos metodos = new ClsMetodos();
 
-            Assert.Equal(0, metodos.SELECT_PeriodosSync("Empresa").Result.Rows.Count);
-            Assert.True(metodos.error);
+            metodos.GetDepartamentosAsync("Empresa").Wait();
+
             Assert.StartsWith("Error al conectar con SQL", metodos.mensajeError);
+            Assert.Contains(Config.FallaDelDriver, metodos.mensajeError);
         }
 
         [Fact]
-        public void SincronizarTurno_MuestraLaFalla()
+        public void SincronizarCatalogos_CadaUnoMuestraLaFalla()
         {
-            bool sincronizado = true;
+            DataTable empleados = new DataTable();
+            for (int i = 0; i < 30; i++) empleados.Columns.Add("c" + i);
+            empleados.Rows.Add("001");
+            Func<System.Threading.Tasks.Task<bool>>[] sincronizaciones =
+            {
+                () => new ClsMetodos().InsertaPlaza("1", "Departamento", "UN1"),
+                () => new ClsMetodos().IntegraPuesto("1", "Puesto", "100", "1"),
+                () => new ClsMetodos().IntegraPeriodo("Empresa", "1", "Semanal", "7", "1"),
+                () => new ClsMetodos().AgregarTurno("1", "Matutino"),
+                () => new ClsMetodos().ImportarEmpleado(empleados),
+            };
 
-            List<string> mensajes = Mensajes.Al(() => sincronizado = new ClsMetodos().AgregarTurno("1", "Matutino").Result);
-
-            Assert.False(sincronizado);
-            Assert.Single(mensajes);
+            foreach (var sincronizar in sincronizaciones)
+            {
+                bool sincronizado = true;
+                Mensajes.Al(() => sincronizado = sincronizar().Result, Config.SinConexion);
+                Assert.False(sincronizado);
+            }
         }
 
         [Fact]
@@ -69,29 +130,7 @@ namespace Integrador.Tests
             ClsMetodos metodos = new ClsMetodos();
 
             Assert.False(metodos.SyncIncidencias("F", "Falta", "1").Result);
-            Assert.True(metodos.error);
-            Assert.DoesNotContain("ConnectionString", metodos.mensajeError);
-        }
-        [Fact]
-        public void EliminarMovimiento_MuestraLaFallaDeLaConexion()
-        {
-            ClsMetodos metodos = new ClsMetodos();
-            bool exito = true;
-
-            List<string> mensajes = Mensajes.Al(() => exito = metodos.BajaIDSEmployee("1", "001", "127.0.0.1;Connect Timeout=1", "sa", "clave", "Empresa").Result);
-
-            Assert.False(exito);
-            Assert.Single(mensajes);
-        }
-
-        [Fact]
-        public void TipoDeEmpleado_LlenaLasColumnasDelGrid()
-        {
-            var dt = new ClsMetodos().SELECT_TEmpleadoSync();
-
-            Assert.Equal(new[] { "CveEmpresa", "NumeroEmpleado", "Columna3", "Empresa", "Columna5" }, new[] { dt.Columns[0].ColumnName, dt.Columns[1].ColumnName, dt.Columns[2].ColumnName, dt.Columns[3].ColumnName, dt.Columns[4].ColumnName });
-            Assert.Equal("Departamento", dt.Rows[0]["NumeroEmpleado"]);
-            Assert.Equal("Interfaz", dt.Rows[0]["Columna3"]);
+            Assert.Contains(Config.FallaDelDriver, metodos.mensajeError);
         }
     }
 }
