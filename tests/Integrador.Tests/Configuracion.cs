@@ -70,16 +70,12 @@ namespace Integrador.Tests
         [Fact]
         public void ProbarConexion_ReportaQueNoConecta()
         {
-            File.Delete(Config.Ruta);
+            Config.EstaMaquina();
             FrmConfigConexion conexion = new FrmConfigConexion();
 
-            Mensajes.En(conexion, () =>
-            {
-                Forma.Control<TextBox>(conexion, "txtServidorMI").Text = Config.Servidor;
-                Forma.Control<TextBox>(conexion, "txtUsuarioMI").Text = "sa";
-                Forma.Control<TextBox>(conexion, "txtPassMI").Text = "clave";
-                Forma.Clic(conexion, "btnTestBDMI");
-            }, "Ocurrió un error: Error, No se ha podido conectar al SQL");
+            // Opening the window lists the databases, business units and companies of the saved access
+            Mensajes.En(conexion, () => Forma.Clic(conexion, "btnTestBDMI"),
+                Config.SinConexion, Config.FallaDelDriver, "Ocurrió un error: Error, No se ha podido conectar al SQL");
         }
 
         [Fact]
@@ -87,9 +83,12 @@ namespace Integrador.Tests
         {
             ClsMetodos cytator = new ClsMetodos(), nominas = new ClsMetodos(), unidades = new ClsMetodos();
 
-            cytator.SELECT_BaseDatos_CYTATOR(Config.Servidor, "sa", "clave");
-            nominas.SELECT_BaseDatosNominas(Config.Servidor, "sa", "clave");
-            unidades.SELECT_UnidadNegocio(Config.Servidor, "sa", "clave", "CYTATOR");
+            Mensajes.Al(() =>
+            {
+                cytator.SELECT_BaseDatos_CYTATOR(Config.Servidor, "sa", "clave");
+                nominas.SELECT_BaseDatosNominas(Config.Servidor, "sa", "clave");
+                unidades.SELECT_UnidadNegocio(Config.Servidor, "sa", "clave", "CYTATOR");
+            });
 
             Assert.Contains(Config.SinConexion, cytator.mensajeError);
             Assert.Contains(Config.SinConexion, nominas.mensajeError);
@@ -102,8 +101,11 @@ namespace Integrador.Tests
             Config.EstaMaquina();
             ClsMetodos agregar = new ClsMetodos(), eliminar = new ClsMetodos();
 
-            Assert.True(agregar.INSERT_Empresas("Empresa", "BD", Config.Servidor, "sa", "clave", "UN1"));
-            Assert.True(eliminar.DELETE_Empresas("1"));
+            Mensajes.Al(() =>
+            {
+                agregar.INSERT_Empresas("Empresa", "BD", Config.Servidor, "sa", "clave", "UN1");
+                eliminar.DELETE_Empresas("1");
+            });
 
             Assert.Contains(Config.SinConexion, agregar.mensajeError);
             Assert.Contains(Config.SinConexion, eliminar.mensajeError);
@@ -139,11 +141,13 @@ namespace Integrador.Tests
         public void Incidencias_ReportanElAcceso()
         {
             Config.EstaMaquina();
-            ClsMetodos sinServidor = new ClsMetodos();
-            sinServidor.SELECT_ConfiguracionIncidencias();
-            Config.Guardar("", "", "", "", "", "", "", "");
-            ClsMetodos sinAcceso = new ClsMetodos();
-            sinAcceso.SELECT_ConfiguracionIncidencias();
+            ClsMetodos sinServidor = new ClsMetodos(), sinAcceso = new ClsMetodos();
+            Mensajes.Al(() =>
+            {
+                sinServidor.SELECT_ConfiguracionIncidencias();
+                Config.Guardar("", "", "", "", "", "", "", "");
+                sinAcceso.SELECT_ConfiguracionIncidencias();
+            });
 
             Assert.Contains(Config.SinConexion, sinServidor.mensajeError);
             Assert.Equal("No se ha configurado el acceso a SQL. Consulte al administrador", sinAcceso.mensajeError);

@@ -52,8 +52,8 @@ namespace Integrador.Tests
             Config.EstaMaquina();
             ClsMetodos metodos = new ClsMetodos();
 
-            metodos.INSERT_UPDATE_Movtos_IncidenciasTemporales("001", "01/01/2026", "Semanal", "F",
-                new[] { "001", "Empleado", "Departamento", "Turno", "01/01/2020", "F", "01/01/2026", "Semanal" });
+            Mensajes.Al(() => metodos.INSERT_UPDATE_Movtos_IncidenciasTemporales("001", "01/01/2026", "Semanal", "F",
+                new[] { "001", "Empleado", "Departamento", "Turno", "01/01/2020", "F", "01/01/2026", "Semanal" }));
 
             Assert.Contains(Config.SinConexion, metodos.mensajeError);
         }

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
@@ -14,7 +15,7 @@ namespace Integrador.Tests
     /// </summary>
     static class Mensajes
     {
-        const int Segundos = 20;
+        const int Segundos = 10;
 
         /// <summary>
         /// Fails when a box or window matches none of esperados (texts a box contains, or window
@@ -70,16 +71,17 @@ namespace Integrador.Tests
                 }
             });
             SynchronizationContext anterior = SynchronizationContext.Current;
-            // A window's async handlers resume on its loop; a step that blocks on a task keeps the plain context
-            if (ventana != null) SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+            // A window's async handlers resume on this thread; a step that blocks on a task keeps the plain context
+            Bucle bucle = ventana != null ? new Bucle() : null;
+            if (bucle != null) SynchronizationContext.SetSynchronizationContext(bucle);
             cerrador.Start();
             try
             {
                 ventana?.Show();
                 accion?.Invoke();
                 DateTime limite = DateTime.Now.AddSeconds(Segundos);
-                while (DateTime.Now < limite && Faltantes(esperados, vistos).Any()) Esperar(100);
-                Esperar(700);
+                while (DateTime.Now < limite && Faltantes(esperados, vistos).Any()) Esperar(bucle, 100);
+                Esperar(bucle, 700);
             }
             finally
             {
@@ -108,13 +110,38 @@ namespace Integrador.Tests
             }
         }
 
-        private static void Esperar(int milisegundos)
+        private static void Esperar(Bucle bucle, int milisegundos)
         {
             DateTime hasta = DateTime.Now.AddMilliseconds(milisegundos);
             while (DateTime.Now < hasta)
             {
                 Application.DoEvents();
+                bucle?.Correr();
                 Thread.Sleep(10);
+            }
+        }
+
+        /// <summary>
+        /// Runs what the window's async handlers and workers post, on the thread that waits. Mono's
+        /// WindowsFormsSynchronizationContext posts to the first thread that made one, which another test may have used.
+        /// </summary>
+        private sealed class Bucle : SynchronizationContext
+        {
+            readonly ConcurrentQueue<Tuple<SendOrPostCallback, object>> pendientes = new ConcurrentQueue<Tuple<SendOrPostCallback, object>>();
+
+            public override void Post(SendOrPostCallback d, object state)
+            {
+                pendientes.Enqueue(Tuple.Create(d, state));
+            }
+
+            public override SynchronizationContext CreateCopy()
+            {
+                return this;
+            }
+
+            public void Correr()
+            {
+                while (pendientes.TryDequeue(out Tuple<SendOrPostCallback, object> p)) p.Item1(p.Item2);
             }
         }
 

@@ -25,7 +25,7 @@ namespace Integrador.Tests
         {
             ClsMetodos metodos = new ClsMetodos();
 
-            metodos.SELECT_Empleados(empresa[0], empresa[1], empresa[2], empresa[3]).Wait();
+            Mensajes.Al(() => metodos.SELECT_Empleados(empresa[0], empresa[1], empresa[2], empresa[3]).Wait());
 
             Assert.Contains(Config.FallaDelDriver, metodos.mensajeError);
         }
@@ -58,10 +58,12 @@ namespace Integrador.Tests
             string[] movimiento = { Config.Servidor, "sa", "clave", "Empresa", "UN1", "001", "001", "dd/MM/yyyy" };
             ClsMetodos alta = new ClsMetodos(), cambio = new ClsMetodos(), reingreso = new ClsMetodos(), baja = new ClsMetodos();
 
-            Assert.False(alta.AltaEmpleado(movimiento).Result);
-            Assert.False(cambio.CambiosEmpleados(movimiento).Result);
-            Assert.False(reingreso.ReingresoEmpleado(movimiento, true).Result);
-            Assert.False(baja.BajaEmpleado(movimiento).Result);
+            bool[] aplicados = null;
+
+            Mensajes.Al(() => aplicados = new[] { alta.AltaEmpleado(movimiento).Result, cambio.CambiosEmpleados(movimiento).Result,
+                reingreso.ReingresoEmpleado(movimiento, true).Result, baja.BajaEmpleado(movimiento).Result });
+
+            Assert.Equal(new[] { false, false, false, false }, aplicados);
 
             Assert.StartsWith("ERROR: ", alta.mensajeError);
             foreach (ClsMetodos m in new[] { cambio, reingreso, baja })
@@ -95,7 +97,7 @@ namespace Integrador.Tests
         {
             ClsMetodos metodos = new ClsMetodos();
 
-            metodos.GetDepartamentosAsync("Empresa").Wait();
+            Mensajes.Al(() => metodos.GetDepartamentosAsync("Empresa").Wait());
 
             Assert.StartsWith("Error al conectar con SQL", metodos.mensajeError);
             Assert.Contains(Config.FallaDelDriver, metodos.mensajeError);
@@ -129,7 +131,11 @@ namespace Integrador.Tests
         {
             ClsMetodos metodos = new ClsMetodos();
 
-            Assert.False(metodos.SyncIncidencias("F", "Falta", "1").Result);
+            bool sincronizado = true;
+
+            Mensajes.Al(() => sincronizado = metodos.SyncIncidencias("F", "Falta", "1").Result);
+
+            Assert.False(sincronizado);
             Assert.Contains(Config.FallaDelDriver, metodos.mensajeError);
         }
     }
