@@ -47,13 +47,8 @@ namespace Integrador.Tests
             FrmConfigConexion conexion = new FrmConfigConexion();
             Mensajes.En(conexion, () =>
             {
-                Forma.Control<TextBox>(conexion, "txtServidorMI").Text = Config.Servidor;
-                Forma.Control<TextBox>(conexion, "txtUsuarioMI").Text = "sa";
-                Forma.Control<TextBox>(conexion, "txtPassMI").Text = "p=1";
-                Forma.Control<TextBox>(conexion, "txtServidorCYTATOR").Text = Config.Servidor;
-                Forma.Control<TextBox>(conexion, "txtUsuarioCYTATOR").Text = "usrC";
-                Forma.Control<TextBox>(conexion, "txtPassCYTATOR").Text = "pC";
-                Forma.Control<ComboBox>(conexion, "cbBD_CYTATOR").Text = "CYTATOR";
+                Forma.Escribir(conexion, "txtServidorMI", Config.Servidor, "txtUsuarioMI", "sa", "txtPassMI", "p=1",
+                    "txtServidorCYTATOR", Config.Servidor, "txtUsuarioCYTATOR", "usrC", "txtPassCYTATOR", "pC", "cbBD_CYTATOR", "CYTATOR");
                 Forma.Clic(conexion, "btnGuardar");
             }, "Configuración guardada correctamente", Config.FallaDelDriver);
 
@@ -70,12 +65,14 @@ namespace Integrador.Tests
         [Fact]
         public void ProbarConexion_ReportaQueNoConecta()
         {
-            Config.EstaMaquina();
+            File.Delete(Config.Ruta);
             FrmConfigConexion conexion = new FrmConfigConexion();
 
-            // Opening the window lists the databases, business units and companies of the saved access
-            Mensajes.En(conexion, () => Forma.Clic(conexion, "btnTestBDMI"),
-                Config.SinConexion, Config.FallaDelDriver, "Ocurrió un error: Error, No se ha podido conectar al SQL");
+            Mensajes.En(conexion, () =>
+            {
+                Forma.Escribir(conexion, "txtServidorMI", Config.Servidor, "txtUsuarioMI", "sa", "txtPassMI", "clave");
+                Forma.Clic(conexion, "btnTestBDMI");
+            }, "Ocurrió un error: Error, No se ha podido conectar al SQL");
         }
 
         [Fact]

@@ -166,6 +166,12 @@ namespace Integrador.Tests
             return (T)forma.GetType().GetField(nombre, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(forma);
         }
 
+        /// <summary>Types each text into the control named before it</summary>
+        public static void Escribir(object forma, params string[] nombreYTexto)
+        {
+            for (int i = 0; i < nombreYTexto.Length; i += 2) Control<Control>(forma, nombreYTexto[i]).Text = nombreYTexto[i + 1];
+        }
+
         /// <summary>Clicks a button of a shown form, as a user would</summary>
         public static void Clic(object forma, string boton)
         {
