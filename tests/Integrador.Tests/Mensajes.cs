@@ -19,15 +19,15 @@ namespace Integrador.Tests
 
         /// <summary>
         /// Fails when a box or window matches none of esperados (texts a box contains, or window
-        /// type names), or when one of esperados is not seen in time. Returns what was seen.
+        /// type names), or when one of esperados is not seen in time.
         /// </summary>
-        public static List<string> Al(Action accion, params string[] esperados)
+        public static void Al(Action accion, params string[] esperados)
         {
-            return En(null, accion, esperados);
+            En(null, accion, esperados);
         }
 
-        /// <summary>Shows ventana first (its Load runs), then the step, on ventana's message loop; ventana stays open until the end</summary>
-        public static List<string> En(Form ventana, Action accion, params string[] esperados)
+        /// <summary>Shows ventana first (its Load runs), then the step; what the window posts runs on this thread while it waits. ventana stays open until the end</summary>
+        public static void En(Form ventana, Action accion, params string[] esperados)
         {
             HashSet<Form> conocidas = new HashSet<Form>(Application.OpenForms.Cast<Form>());
             if (ventana != null) conocidas.Add(ventana);
@@ -94,7 +94,6 @@ namespace Integrador.Tests
             {
                 Assert.True(!Faltantes(esperados, vistos).Any() && vistos.Count == esperados.Length,
                     "Expected: " + string.Join(" / ", esperados) + "\nSeen: " + string.Join(" / ", vistos));
-                return vistos.ToList();
             }
         }
 
