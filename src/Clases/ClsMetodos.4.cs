@@ -301,7 +301,8 @@ namespace Integrador_CYTATOR_a_Nominas.Clases
         }
 
         /// <summary>
-        /// Lists every period in nom10003 with a display name and its number. whereSB stays empty,
+        /// Lists every period in nom10003 with a display name, its number and Codigos (type, year
+        /// and number joined by '|', the value the form splits). whereSB stays empty,
         /// so no filter is applied. The name is built as Descripcion, a space, the year cast to at
         /// most 4 characters, then the start and end dates (each cast to at most 10 characters) in
         /// parentheses joined by "al".
@@ -331,6 +332,7 @@ namespace Integrador_CYTATOR_a_Nominas.Clases
                         // because SQL string concatenation with + yields NULL in that case.
                         campoSB.AppendLine("[Descripcion] + ' '  + CAST([Ejercicio] AS VARCHAR(4)) + ' ' + '(' +  CAST( [FechaInicio] AS VARCHAR(10)) + ' al ' + CAST( [FechaFin] AS VARCHAR(10)) + ')'" + "AS NOMBREPERIODO\r\n");
                         campoSB.AppendLine(",[NumeroPeriodo]");
+                        campoSB.AppendLine(",CAST([IdTipoPeriodo] AS VARCHAR(10)) + '|' + CAST([Ejercicio] AS VARCHAR(4)) + '|' + CAST([NumeroPeriodo] AS VARCHAR(10)) AS Codigos");
                         tablaSB.AppendLine("[nom10003]");
                         pDt = getSelectQueryDataTable(tablaSB.ToString(), campoSB.ToString(), whereSB.ToString(), con);
                     }

@@ -268,14 +268,14 @@ namespace Integrador_CYTATOR_a_Nominas.Configuracion
                     case "NominasSelectBaseDatos":
                         //Carga el combobox de las empresas de contpaq disponibles
                         cbEmpresasNominas.DataSource = dtBDNominas;
-                        cbEmpresasNominas.DisplayMember = "BD";
-                        cbEmpresasNominas.ValueMember = "BD";
+                        cbEmpresasNominas.DisplayMember = "BASE";
+                        cbEmpresasNominas.ValueMember = "BASE";
                         break;
                     case "CYTATORSelectBaseDatos":
                         //Carga el combobox de las base de CYTATOR disponibles
                         cbBD_CYTATOR.DataSource = dtBD_CYTATOR;
-                        cbBD_CYTATOR.DisplayMember = "Base de datos";
-                        cbBD_CYTATOR.ValueMember = "Base de datos";
+                        cbBD_CYTATOR.DisplayMember = "NOMBRE";
+                        cbBD_CYTATOR.ValueMember = "NOMBRE";
 
                         // This is true only for the query started from SELECT_ConfigAcceso at
                         // load. It restores the saved source database (configAcceso[7]) and then
@@ -542,8 +542,8 @@ namespace Integrador_CYTATOR_a_Nominas.Configuracion
                     if (dtUnidadNegocio != null && dtUnidadNegocio.Rows.Count > 0)
                     {
                         cbUnidadNegocio.DataSource = dtUnidadNegocio;
-                        cbUnidadNegocio.DisplayMember = "Unidad de negocio";
-                        cbUnidadNegocio.ValueMember = "Unidad de negocio";
+                        cbUnidadNegocio.DisplayMember = "RHUNIDADN";
+                        cbUnidadNegocio.ValueMember = "RHUNIDADN";
                     }
                 }
                 else

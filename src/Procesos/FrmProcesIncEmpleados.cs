@@ -4,6 +4,7 @@ using System;
 using System.Data;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
+using static Integrador_CYTATOR_a_Nominas.Configuracion.FrmConfigIncidencias;
 
 namespace Integrador_CYTATOR_a_Nominas.Procesos
 {
@@ -632,8 +633,8 @@ namespace Integrador_CYTATOR_a_Nominas.Procesos
                         if (dtUnidadNegocio.Rows.Count > 0)
                         {
                             cbUnidadNegocio.DataSource = dtUnidadNegocio;
-                            cbUnidadNegocio.DisplayMember = "Descripcion";
-                            cbUnidadNegocio.ValueMember = "Codigo";
+                            cbUnidadNegocio.DisplayMember = MAS.IdUnidadNegocio;
+                            cbUnidadNegocio.ValueMember = MAS.IdUnidadNegocio;
                             cbUnidadNegocio.SelectedIndex = -1;
                         }
                     }
@@ -664,7 +665,7 @@ namespace Integrador_CYTATOR_a_Nominas.Procesos
                         if (dtNombrePeriodo.Rows.Count > 0)
                         {
                             cbNombrePeriodo.DataSource = dtNombrePeriodo;
-                            cbNombrePeriodo.DisplayMember = "DescripcionActual";
+                            cbNombrePeriodo.DisplayMember = "NOMBREPERIODO";
                             cbNombrePeriodo.ValueMember = "Codigos";
                             cbNombrePeriodo.SelectedIndex = -1;
                         }
@@ -696,8 +697,8 @@ namespace Integrador_CYTATOR_a_Nominas.Procesos
                         if (dtNoPeriodo.Rows.Count > 0)
                         {
                             cbNoPeriodo.DataSource = dtNoPeriodo;
-                            cbNoPeriodo.DisplayMember = "Descripcion";
-                            cbNoPeriodo.ValueMember = "Descripcion";
+                            cbNoPeriodo.DisplayMember = "NumeroPeriodo";
+                            cbNoPeriodo.ValueMember = "NumeroPeriodo";
                             cbNoPeriodo.SelectedIndex = -1;
                         }
                     }
@@ -715,7 +716,7 @@ namespace Integrador_CYTATOR_a_Nominas.Procesos
         }
 
         /// <summary>
-        /// The period combo value holds three parts separated by '|' (current, not current and
+        /// The period combo value holds three parts separated by '|' (period type, year and
         /// period number, as the trailing comment says). Lookups are made only when all three parts
         /// are present. When periodoActual is true, the period-number combo is also moved to the
         /// current number.
@@ -726,7 +727,7 @@ namespace Integrador_CYTATOR_a_Nominas.Procesos
             {
                 DataTable dtFechaInicioFinPeriodo = new DataTable();
                 metodos = new ClsMetodos();
-                string[] parametros = cbNombrePeriodo.SelectedValue.ToString().Split('|'); //Actual|NoActual|No. Periodo
+                string[] parametros = cbNombrePeriodo.SelectedValue.ToString().Split('|'); //IdTipoPeriodo|Ejercicio|NumeroPeriodo
 
                 if (parametros.Length == 3)
                 {
@@ -769,7 +770,7 @@ namespace Integrador_CYTATOR_a_Nominas.Procesos
         {
             try
             {
-                string[] periodoActualNoPeriodo = cbNombrePeriodo.SelectedValue.ToString().Split('|'); //Actual|NoActual|No. Periodo
+                string[] periodoActualNoPeriodo = cbNombrePeriodo.SelectedValue.ToString().Split('|'); //IdTipoPeriodo|Ejercicio|NumeroPeriodo
                 // Split always returns at least one element, so this check never fails; index 2
                 // throws into the catch when there are fewer parts.
                 if (periodoActualNoPeriodo.Length > 0)
@@ -812,8 +813,8 @@ namespace Integrador_CYTATOR_a_Nominas.Procesos
                         if (dtDepartamentoHorario.Rows.Count > 0)
                         {
                             cbFiltro.DataSource = dtDepartamentoHorario;
-                            cbFiltro.DisplayMember = "Descripcion";
-                            cbFiltro.ValueMember = "Codigo";
+                            cbFiltro.DisplayMember = "DESCRIPCION";
+                            cbFiltro.ValueMember = "IDD";
                             cbFiltro.SelectedIndex = -1;
                         }
                     }

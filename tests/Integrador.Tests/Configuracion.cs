@@ -1,6 +1,7 @@
 using System.Data;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Integrador_CYTATOR_a_Nominas.Clases;
 using Integrador_CYTATOR_a_Nominas.Configuracion;
@@ -63,16 +64,35 @@ namespace Integrador.Tests
         }
 
         [Fact]
-        public void ProbarConexion_ReportaQueNoConecta()
+        public void ProbarConexion_ReportaQueNoConectaYLasListasMuestranLasBasesConsultadas()
         {
             File.Delete(Config.Ruta);
             FrmConfigConexion conexion = new FrmConfigConexion();
+            DataTable nominas = new DataTable(), cytator = new DataTable();
+            foreach (string c in new[] { "BASE", "SERVIDOR", "PASSWORD", "USUARIO" }) nominas.Columns.Add(c);
+            nominas.Rows.Add("ctEmpresa1", Config.Servidor, "clave", "sa");
+            cytator.Columns.Add("NOMBRE");
+            cytator.Rows.Add("CYTATOR");
+            ComboBox empresas = Forma.Control<ComboBox>(conexion, "cbEmpresasNominas"), bases = Forma.Control<ComboBox>(conexion, "cbBD_CYTATOR");
+
+            // What the worker hands its completion when each query of the SQL Server answers
+            void Consultado(string consulta, string campo, DataTable tabla)
+            {
+                typeof(FrmConfigConexion).GetField("consulta", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(conexion, consulta);
+                typeof(FrmConfigConexion).GetField(campo, BindingFlags.NonPublic | BindingFlags.Instance).SetValue(conexion, tabla);
+                typeof(FrmConfigConexion).GetMethod("m_oWorkerA_RunWorkerCompleted", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(conexion, new object[] { null, null });
+            }
 
             Mensajes.En(conexion, () =>
             {
                 Forma.Escribir(conexion, "txtServidorMI", Config.Servidor, "txtUsuarioMI", "sa", "txtPassMI", "clave");
                 Forma.Clic(conexion, "btnTestBDMI");
+                Consultado("NominasSelectBaseDatos", "dtBDNominas", nominas);
+                Consultado("CYTATORSelectBaseDatos", "dtBD_CYTATOR", cytator);
             }, "Ocurrió un error: Error, No se ha podido conectar al SQL");
+
+            Assert.Equal(new[] { "ctEmpresa1", "ctEmpresa1" }, new[] { empresas.GetItemText(empresas.Items[0]), "" + empresas.SelectedValue });
+            Assert.Equal(new[] { "CYTATOR", "CYTATOR" }, new[] { bases.GetItemText(bases.Items[0]), "" + bases.SelectedValue });
         }
 
         [Fact]

@@ -22,16 +22,16 @@ namespace Integrador.Tests
             Config.EstaMaquina();
             FrmProcesIncEmpleados incidencias = new FrmProcesIncEmpleados();
             DataTable unidades = new DataTable();
-            unidades.Columns.Add("Codigo");
-            unidades.Columns.Add("Descripcion");
-            unidades.Rows.Add("UN1", "Unidad 1");
+            unidades.Columns.Add("IdConfigIncidencia");
+            unidades.Columns.Add("IdUnidadNegocio");
+            unidades.Rows.Add("1", "UN1");
 
             Mensajes.En(incidencias, () =>
             {
                 ComboBox unidad = Forma.Control<ComboBox>(incidencias, "cbUnidadNegocio");
                 unidad.DataSource = unidades;
-                unidad.DisplayMember = "Descripcion";
-                unidad.ValueMember = "Codigo";
+                unidad.DisplayMember = "IdUnidadNegocio";
+                unidad.ValueMember = "IdUnidadNegocio";
                 typeof(ComboBox).GetMethod("OnSelectionChangeCommitted", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(unidad, new object[] { EventArgs.Empty });
             }, "Error: Error al conectar con SQL. Consulte al administrador", "Error: " + SinAcceso, "Error: " + SinAcceso, "Error: No se abrio la conexion con la BD.");
         }
