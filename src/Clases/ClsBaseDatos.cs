@@ -66,12 +66,26 @@ namespace Integrador_CYTATOR_a_Nominas.Clases
             mensajeError = "";
             try
             {
-                // EXECUTE_Query resets error and mensajeError on each call, so what this method
-                // returns reflects only the table step that follows.
-                EXECUTE_Query(CREATE_TRIGGERS_CONTPAQiNominas(), servidorSQL, usuarioSQL, passSQL, bdSQL);
+                // CREATE TRIGGER must start its own batch, so each trigger is sent alone. EXECUTE_Query
+                // resets error and mensajeError on each call, so a trigger failure is kept here.
+                bool errorTriggers = false;
+                string mensajeTriggers = "";
+                foreach (string trigger in CREATE_TRIGGERS_CONTPAQiNominas().Split(new[] { "GO" + Environment.NewLine }, StringSplitOptions.RemoveEmptyEntries))
+                {
+                    if (EXECUTE_Query(trigger, servidorSQL, usuarioSQL, passSQL, bdSQL) && !errorTriggers)
+                    {
+                        errorTriggers = true;
+                        mensajeTriggers = mensajeError;
+                    }
+                }
 
                 //Creacion de todas las tablas
                 EXECUTE_Query(CREATE_TABLES_CONTPAQiNominas(), servidorSQL, usuarioSQL, passSQL, bdSQL);
+                if (errorTriggers)
+                {
+                    error = true;
+                    mensajeError = mensajeTriggers;
+                }
             }
             catch (Exception e)
             {
@@ -208,10 +222,10 @@ namespace Integrador_CYTATOR_a_Nominas.Clases
             query.AppendLine("AS ");
             query.AppendLine("BEGIN ");
             query.AppendLine("	SET NOCOUNT ON;");
-            // If an inserted concept with invConcep '1' is not yet in tabConceptosvar, its key is
+            // If no inserted concept with invConcep '1' is in tabConceptosvar yet, their keys are
             // copied there. Otherwise the freshly inserted rows with invConcep '1' are deleted
             // from nom10002.
-            query.AppendLine("	IF (");
+            query.AppendLine("	IF NOT EXISTS (");
             query.AppendLine("		SELECT ");
             query.AppendLine("			i.[CveConcep] ");
             query.AppendLine("		FROM ");
@@ -219,7 +233,7 @@ namespace Integrador_CYTATOR_a_Nominas.Clases
             query.AppendLine("			INNER JOIN INSERTED i ");
             query.AppendLine("			ON c.CveConcep = i.[CveConcep]");
             query.AppendLine("		WHERE");
-            query.AppendLine("			i.[invConcep]='1') IS NULL");
+            query.AppendLine("			i.[invConcep]='1')");
             query.AppendLine("		BEGIN");
             query.AppendLine("			INSERT INTO ");
             query.AppendLine("				[dbo].[tabConceptosvar]");
@@ -245,8 +259,7 @@ namespace Integrador_CYTATOR_a_Nominas.Clases
             query.AppendLine("			)");
             query.AppendLine("	END");
             query.AppendLine("END;");
-            query.AppendLine("");
-            query.AppendLine("");
+            query.AppendLine("GO");
             // On insert or update of nom10002, this trigger adds a row to INTEGRADOR_Salario for
             // concepts not yet listed, or refreshes Descripcion and Activo for concepts already
             // listed.
@@ -256,7 +269,7 @@ namespace Integrador_CYTATOR_a_Nominas.Clases
             query.AppendLine("AS");
             query.AppendLine("BEGIN");
             query.AppendLine("	SET NOCOUNT ON;");
-            query.AppendLine("		if (");
+            query.AppendLine("		if exists (");
             query.AppendLine("			select ");
             query.AppendLine("				i.idnoi10002 ");
             query.AppendLine("			from ");
@@ -265,7 +278,7 @@ namespace Integrador_CYTATOR_a_Nominas.Clases
             query.AppendLine("				on i.CveConcep=s.idSalario ");
             query.AppendLine("			where ");
             query.AppendLine("				s.idSalario is null and ");
-            query.AppendLine("				i.invConcep=1) is not null");
+            query.AppendLine("				i.invConcep=1)");
             query.AppendLine("		begin");
             // The insert is positional with ten values, so the column order of INTEGRADOR_Salario
             // must match this list.
@@ -283,6 +296,12 @@ namespace Integrador_CYTATOR_a_Nominas.Clases
             query.AppendLine("				  ,null");
             query.AppendLine("			from ");
             query.AppendLine("				INSERTED i");
+            // Only the concepts not listed yet, and active, are added.
+            query.AppendLine("				left join INTEGRADOR_Salario s ");
+            query.AppendLine("				on i.CveConcep=s.idSalario ");
+            query.AppendLine("			where ");
+            query.AppendLine("				s.idSalario is null and ");
+            query.AppendLine("				i.invConcep=1");
             query.AppendLine("		end");
             query.AppendLine("		else");
             query.AppendLine("		begin");

@@ -57,6 +57,8 @@ namespace Integrador_CYTATOR_a_Nominas.Clases
                     // storing Each row and column value to excel sheet
                     int rowCount = 2;
                     int colums = 1;
+                    // The flag columns are not written, so a full row ends at this column.
+                    int columnasEscritas = dgvIncidenciasEmpleado.Columns.Cast<DataGridViewColumn>().Count(c => !c.HeaderText.Equals("flagEditar") && !c.HeaderText.Equals("flagAutorizado"));
                     // rowCount starts at 2 and is raised before each row is written, so the first
                     // grid row lands on sheet row 3.
                     foreach (DataGridViewRow dgvRow in dgvIncidenciasEmpleado.Rows)
@@ -96,13 +98,13 @@ namespace Integrador_CYTATOR_a_Nominas.Clases
                                 // shading alternate rows
                                 if (rowCount > 3)
                                 {
-                                    if(colums == dgvIncidenciasEmpleado.Columns.Count)
+                                    if(colums == columnasEscritas)
                                     {
                                         // Only even sheet rows get the light fill, for example 4,
                                         // 6 and 8. Row 3 is never shaded.
                                         if(rowCount % 2 == 0)
                                         {
-                                            excelCellrange = excelWorkSheet.Range[excelWorkSheet.Cells[rowCount, 1], excelWorkSheet.Cells[rowCount, dgvIncidenciasEmpleado.Columns.Count]];
+                                            excelCellrange = excelWorkSheet.Range[excelWorkSheet.Cells[rowCount, 1], excelWorkSheet.Cells[rowCount, columnasEscritas]];
                                             FormattingExcelCells(excelCellrange, "#e4ebf2", Color.Black, false);
                                         }
                                     }

@@ -193,6 +193,11 @@ namespace Integrador_CYTATOR_a_Nominas.Clases
                             IDPeriodo = numeroSQL(IDPeriodo);
                             codigoEmpleado = numeroSQL(codigoEmpleado);
 
+                            // The values that every tuple of the INSERT shares are declared first:
+                            // the date, period and employee of the movement; the rest take 0 or ''.
+                            query.AppendLine($"DECLARE @CFECHA{IDPeriodo}{codigoEmpleado} DATETIME='{Convert.ToDateTime(fechaMovto).ToString(formatoFechaSQL)}',@CIDPERIODO INT={IDPeriodo},@CIDEMPLEADO INT={codigoEmpleado} ");
+                            query.AppendLine($",@CIDTIPOMOVIMIENTO INT=0,@CIDUSUARIO INT=0,@CIDEQUIPO INT=0,@CHORAREQ VARCHAR(10)='',@CLECTOR VARCHAR(10)='' ");
+                            query.AppendLine($",@CHORAREAL VARCHAR(10)='',@CIDTIPOORIGEN INT=0,@CIDEIMSS INT=0,@CIDTIPOCONSULTA INT=0,@CWEBORIGEN INT=0,@CTIPOCALCULO INT=0 ");
                             // The existence check is on period, employee and date only. If any
                             // movement already exists for that day, the whole multi-row INSERT is
                             // skipped, and only the UPDATE statements below take effect.
@@ -430,7 +435,8 @@ namespace Integrador_CYTATOR_a_Nominas.Clases
                     formatoFechaSQL = getObtenerFormatoFecha("");
 
                     //Insercion temporal de todas las incidencias
-                    query.AppendLine($"IF NOT EXISTS(SELECT * FROM tbl_cytatorAnticipos WHERE idIncidencia={numeroSQL(clave)} AND fecha='{Convert.ToDateTime(fechaIncidencia).ToString(formatoFechaSQL)}' AND idPeriodo={numeroSQL(periodo)}) ");
+                    // periodo is the period's name, so it is compared as text, as @ID_PERIODO stores it.
+                    query.AppendLine($"IF NOT EXISTS(SELECT * FROM tbl_cytatorAnticipos WHERE idIncidencia={numeroSQL(clave)} AND fecha='{Convert.ToDateTime(fechaIncidencia).ToString(formatoFechaSQL)}' AND idPeriodo='{escaparTextoSQL(periodo)}') ");
                     query.AppendLine($"BEGIN ");
                     query.AppendLine($"DECLARE @TIPO_INCIDENCIA VARCHAR(100) ");
                     query.AppendLine($"DECLARE @ID_INCIDENCIA VARCHAR(30) ");
@@ -461,7 +467,8 @@ namespace Integrador_CYTATOR_a_Nominas.Clases
                     query.AppendLine($",'{Convert.ToDateTime(datosIncidenciaINSERT[4]).ToString(formatoFechaSQL)}' ");
                     query.AppendLine($",'{escaparTextoSQL(datosIncidenciaINSERT[5])}' ");
                     query.AppendLine($",'{Convert.ToDateTime(datosIncidenciaINSERT[6]).ToString(formatoFechaSQL)}' ");
-                    query.AppendLine($",'{escaparTextoSQL(datosIncidenciaINSERT[7])}') END ");
+                    // The incidence carries no amount or company here: importe 0, codigo_empresa ''.
+                    query.AppendLine($",'{escaparTextoSQL(datosIncidenciaINSERT[7])}',0,'') END ");
                     setInsertQuery(query.ToString(), con);
                 }
                 else

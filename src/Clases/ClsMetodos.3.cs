@@ -72,7 +72,7 @@ namespace Integrador_CYTATOR_a_Nominas.Clases
                     // Only movement types 15 and 16 are added up, and only for employees where
                     // Baja = 0.
                     query.AppendLine("AND TE.VTETRI_IDMOVTO_AUSPER IN(15,16)");
-                    query.AppendLine("GROUP BY Depto.Nombre, TE.VTETRI_IDDEPARTAMENTO, Empleado.iNumeroEmpleado, Empleado.Paterno, Empleado.Materno,Empleado.Nombre, Empleado.Baja");
+                    query.AppendLine("GROUP BY iDepartamento, Depto.Nombre, TE.VTETRI_IDDEPARTAMENTO, Empleado.iNumeroEmpleado, Empleado.Paterno, Empleado.Materno,Empleado.Nombre, Empleado.Baja");
                     dtReporte = getSelectQueryDataTable(query.ToString(), con);
                 }
                 else
@@ -115,6 +115,8 @@ namespace Integrador_CYTATOR_a_Nominas.Clases
                     string clave = empleado[1].ToString().Replace("'", "''");
                     empleados += empleados != "" ? $",'{clave}'" : $"'{clave}'";
                 }
+                // With no employees the IN list holds NULL, which matches no row.
+                if (empleados == "") empleados = "NULL";
 
                 SELECT_Acceso();
                 con = new SqlConnection();
@@ -141,6 +143,7 @@ namespace Integrador_CYTATOR_a_Nominas.Clases
                         query.AppendLine("AND Empleado.iNumeroEmpleado IN (" + empleados + ")");
                         // BETWEEN includes both ends of the range.
                         query.AppendLine("AND Fecha BETWEEN '" + Convert.ToDateTime(fechaI).ToString(formatoFechaSQL) + "' AND '" + Convert.ToDateTime(fechaF).ToString(formatoFechaSQL) + "'");
+                        query.AppendLine("GROUP BY iDepartamento, Depto.Nombre, Empleado.iNumeroEmpleado, Empleado.Paterno, Empleado.Materno, Empleado.Nombre, Fecha");
 
                         query.AppendLine("UNION ALL");
 
@@ -154,6 +157,7 @@ namespace Integrador_CYTATOR_a_Nominas.Clases
 
                         query.AppendLine("AND Empleado.iNumeroEmpleado IN (" + empleados + ")");
                         query.AppendLine("AND Fecha BETWEEN '" + Convert.ToDateTime(fechaI).ToString(formatoFechaSQL) + "' AND '" + Convert.ToDateTime(fechaF).ToString(formatoFechaSQL) + "'");
+                        query.AppendLine("GROUP BY iDepartamento, Depto.Nombre, Empleado.iNumeroEmpleado, Empleado.Paterno, Empleado.Materno, Empleado.Nombre, Fecha");
 
                         dtReporte = getSelectQueryDataTable(query.ToString(), con);
                     }
@@ -201,6 +205,8 @@ namespace Integrador_CYTATOR_a_Nominas.Clases
                     string clave = empleado[1].ToString().Replace("'", "''");
                     empleados += empleados != "" ? $",'{clave}'" : $"'{clave}'";
                 }
+                // With no employees the IN list holds NULL, which matches no row.
+                if (empleados == "") empleados = "NULL";
 
                 SELECT_Acceso();
                 con = new SqlConnection();
@@ -210,12 +216,12 @@ namespace Integrador_CYTATOR_a_Nominas.Clases
                     if (con != null && con.State == ConnectionState.Open)
                     {
                         formatoFechaSQL = getObtenerFormatoFecha("");
-                        // CTE_PARES numbers all punches with ROW_NUMBER ordered by employee, date
-                        // and time, across every employee. A pair is therefore rows 1-2, 3-4 and
-                        // so on. An odd count for one employee moves the pairing for the next one.
+                        // CTE_PARES numbers the punches of each employee and day with ROW_NUMBER
+                        // ordered by time. A pair is therefore rows 1-2, 3-4 and so on, and an odd
+                        // count on one day does not move the pairing of another.
                         query.AppendLine("WITH CTE_PARES(number, _date, EmployeeNumber, EmployeeName, Department, time) AS");
                         query.AppendLine("( ");
-                        query.AppendLine("SELECT ROW_NUMBER() OVER(ORDER BY EmployeeNumber, _date, Datecap) number, _date, EmployeeNumber, EmployeeName,  Department, Datecap time");
+                        query.AppendLine("SELECT ROW_NUMBER() OVER(PARTITION BY EmployeeNumber, _date ORDER BY Datecap) number, _date, EmployeeNumber, EmployeeName,  Department, Datecap time");
                         query.AppendLine("FROM ");
                         query.AppendLine("( ");
                         // Rows tagged 'D' come from Del_Temporal for departments with IsoType 3.
@@ -228,7 +234,7 @@ namespace Integrador_CYTATOR_a_Nominas.Clases
                         query.AppendLine("AND Employee.No IN (" + empleados + ")");
                         query.AppendLine("AND( Date_Z  BETWEEN '" + Convert.ToDateTime(fechaI).ToString(formatoFechaSQL) + "' AND '" + Convert.ToDateTime(fechaF).ToString(formatoFechaSQL) + "') ");
                         query.AppendLine("UNION ALL ");
-                        query.AppendLine("SELECT EntryTime Datecap, _Date Date_Z,  (Employee.No + ' - ' + RTRIM(Employee.Paterno) + '  ' + RTRIM(Employee.Materno) + '  ' + RTRIM(Employee.Nombre) ) EmployeeName ,'00:00' AS hora_permitida, Employee.No EmployeeNumber, Department.Name Department, 'C' tipo FROM dbo.NonScheduledWorkDaySet WITH(NOLOCK) INNER JOIN dbo.Employee  WITH(NOLOCK) ON NonScheduledWorkDaySet.EmployeeId = dbo.Employee.Id  WITH(NOLOCK) LEFT JOIN dbo.Department  WITH(NOLOCK) ON dbo.Employee.Department = Department.Id ");
+                        query.AppendLine("SELECT EntryTime Datecap, _Date Date_Z,  (Employee.No + ' - ' + RTRIM(Employee.Paterno) + '  ' + RTRIM(Employee.Materno) + '  ' + RTRIM(Employee.Nombre) ) EmployeeName ,'00:00' AS hora_permitida, Employee.No EmployeeNumber, Department.Name Department, 'C' tipo FROM dbo.NonScheduledWorkDaySet WITH(NOLOCK) INNER JOIN dbo.Employee  WITH(NOLOCK) ON NonScheduledWorkDaySet.EmployeeId = dbo.Employee.Id LEFT JOIN dbo.Department  WITH(NOLOCK) ON dbo.Employee.Department = Department.Id ");
                         query.AppendLine("WHERE Department.IsoType = 2 AND Department.IsoType != 1 ");
                         query.AppendLine("AND Employee.No IN (" + empleados + ")");
                         query.AppendLine("AND(_Date BETWEEN '" + Convert.ToDateTime(fechaI).ToString(formatoFechaSQL) + "' AND '" + Convert.ToDateTime(fechaF).ToString(formatoFechaSQL) + "') AND Shift != 0 ");
@@ -237,13 +243,13 @@ namespace Integrador_CYTATOR_a_Nominas.Clases
                         // kind of contract schedule.
                         query.AppendLine("AND ContractSchedule = (SELECT TOP 1 Id FROM dbo.ContractSchedule  WITH(NOLOCK) WHERE Name='Variable')");
                         query.AppendLine("UNION ALL ");
-                        query.AppendLine("SELECT EntryTime Datecap, _Date Date_Z, (Employee.No + ' - ' + RTRIM(Employee.Paterno) + '  ' + RTRIM(Employee.Materno) + '  ' + RTRIM(Employee.Nombre) ) EmployeeName ,'00:00' AS hora_permitida, Employee.No EmployeeNumber, Department.Name Department, 'C' tipo FROM dbo.NonScheduledWorkDaySet WITH(NOLOCK) INNER JOIN dbo.Employee WITH(NOLOCK) ON NonScheduledWorkDaySet.EmployeeId = dbo.Employee.Id  WITH(NOLOCK) LEFT JOIN dbo.Department  WITH(NOLOCK) ON dbo.Employee.Department = Department.Id ");
+                        query.AppendLine("SELECT EntryTime Datecap, _Date Date_Z, (Employee.No + ' - ' + RTRIM(Employee.Paterno) + '  ' + RTRIM(Employee.Materno) + '  ' + RTRIM(Employee.Nombre) ) EmployeeName ,'00:00' AS hora_permitida, Employee.No EmployeeNumber, Department.Name Department, 'C' tipo FROM dbo.NonScheduledWorkDaySet WITH(NOLOCK) INNER JOIN dbo.Employee WITH(NOLOCK) ON NonScheduledWorkDaySet.EmployeeId = dbo.Employee.Id LEFT JOIN dbo.Department  WITH(NOLOCK) ON dbo.Employee.Department = Department.Id ");
                         query.AppendLine("WHERE Department.IsoType = 2 AND Department.IsoType != 1 ");
                         query.AppendLine("AND Employee.No IN (" + empleados + ")");
                         query.AppendLine("AND(_Date BETWEEN '" + Convert.ToDateTime(fechaI).ToString(formatoFechaSQL) + "' AND '" + Convert.ToDateTime(fechaF).ToString(formatoFechaSQL) + "') AND Shift != 0 ");
                         query.AppendLine("AND ContractSchedule = (SELECT TOP 1 Id FROM dbo.ContractSchedule  WITH(NOLOCK) WHERE Name != 'Variable') ");
                         query.AppendLine("UNION ALL ");
-                        query.AppendLine("SELECT ExitTime Datecap, _Date Date_Z, (Employee.No + ' - ' + RTRIM(Employee.Paterno) + '  ' + RTRIM(Employee.Materno) + '  ' + RTRIM(Employee.Nombre) ) EmployeeName ,'00:00' AS hora_permitida, Employee.No EmployeeNumber, Department.Name Department, 'S' tipo FROM dbo.NonScheduledWorkDaySet WITH(NOLOCK) INNER JOIN dbo.Employee WITH(NOLOCK) ON NonScheduledWorkDaySet.EmployeeId = dbo.Employee.Id  WITH(NOLOCK) LEFT JOIN dbo.Department  WITH(NOLOCK) ON dbo.Employee.Department = Department.Id ");
+                        query.AppendLine("SELECT ExitTime Datecap, _Date Date_Z, (Employee.No + ' - ' + RTRIM(Employee.Paterno) + '  ' + RTRIM(Employee.Materno) + '  ' + RTRIM(Employee.Nombre) ) EmployeeName ,'00:00' AS hora_permitida, Employee.No EmployeeNumber, Department.Name Department, 'S' tipo FROM dbo.NonScheduledWorkDaySet WITH(NOLOCK) INNER JOIN dbo.Employee WITH(NOLOCK) ON NonScheduledWorkDaySet.EmployeeId = dbo.Employee.Id LEFT JOIN dbo.Department  WITH(NOLOCK) ON dbo.Employee.Department = Department.Id ");
                         query.AppendLine("WHERE Department.IsoType = 2 AND Department.IsoType != 1 ");
                         query.AppendLine("AND Employee.No IN (" + empleados + ")");
                         query.AppendLine("AND(_Date BETWEEN '" + Convert.ToDateTime(fechaI).ToString(formatoFechaSQL) + "' AND '" + Convert.ToDateTime(fechaF).ToString(formatoFechaSQL) + "')  AND Shift != 0 ");
@@ -315,10 +321,10 @@ namespace Integrador_CYTATOR_a_Nominas.Clases
             try
             {
                 TimeSpan difTime = fechaMayor - fechaMenor;
-                // TimeSpan.ToString() gives hh:mm:ss, so part 0 holds the hours and part 1 the
-                // minutes.
+                // TimeSpan.ToString() gives [d.]hh:mm:ss, so part 1 holds the minutes; the whole
+                // hours, days included, come from TotalHours.
                 string[] minutes = difTime.ToString().Split(':');
-                tiempo = Convert.ToDouble(minutes[0]) + Convert.ToDouble(minutes[1]) / 100;
+                tiempo = Math.Truncate(difTime.TotalHours) + Convert.ToDouble(minutes[1]) / 100;
             }
             catch (Exception ex)
             {
@@ -354,6 +360,8 @@ namespace Integrador_CYTATOR_a_Nominas.Clases
                     string clave = empleado[1].ToString().Replace("'", "''");
                     empleados += empleados != "" ? $",'{clave}'" : $"'{clave}'";
                 }
+                // With no employees the IN list holds NULL, which matches no row.
+                if (empleados == "") empleados = "NULL";
 
                 SELECT_Acceso();
                 con = new SqlConnection();

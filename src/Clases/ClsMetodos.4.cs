@@ -81,9 +81,11 @@ namespace Integrador_CYTATOR_a_Nominas.Clases
                 {
                     con = ConexionSQL(passSQL, usuarioSQL, bdSQL, servidorSQL);
 
-                    // The DELETE and the INSERT go out in one batch. Re-registering a business
-                    // unit replaces its row, so each unit keeps at most one company access row.
-                    // The SELECTs on this table read only the first match.
+                    // The DELETE and the INSERT go out in one transaction, so a failed INSERT
+                    // keeps the old row. Re-registering a business unit replaces its row, so each
+                    // unit keeps at most one company access row. The SELECTs on this table read
+                    // only the first match.
+                    query.AppendLine("SET XACT_ABORT ON BEGIN TRAN");
                     query.AppendLine("DELETE FROM [dbo].[" + getLlavesMAS.TablaMAEMAS + "] WHERE [" + getLlavesMAS.UnidadNegocio + "] ='" + ValorSQL(unEmpresa) + "'");
                     query.AppendLine("INSERT INTO ");
                     query.AppendLine("[dbo].[" + getLlavesMAS.TablaMAEMAS + "]");
@@ -101,6 +103,7 @@ namespace Integrador_CYTATOR_a_Nominas.Clases
                     query.AppendLine(",'" + ValorSQL(passEmpresa) + "'");
                     query.AppendLine(",'" + ValorSQL(unEmpresa) + "'");
                     query.AppendLine(")");
+                    query.AppendLine("COMMIT");
                     setInsertQuery(query.ToString(), con);
                 }
                 else

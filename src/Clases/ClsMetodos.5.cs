@@ -65,7 +65,7 @@ namespace Integrador_CYTATOR_a_Nominas.Clases
                         // UNION (not UNION ALL) drops rows that appear in both the active and
                         // terminations tables before grouping.
                         query.AppendLine(@" UNION ");
-                        query.AppendLine(@" SELECT cast(RHPLAZA as varchar(70)) +CAST(MFPLAZA AS VARCHAR(70)) AS RHKEY,RH14000.IDEMPLE, RH14000.RHPLAZA, RH14000.RHPUESTO, RH14000.RHSECCION, CASE WHEN NOMADMIN = RHFPUESTO THEN MFULNDES ELSE RHFPUESTO END AS SDFECHAALT ");
+                        query.AppendLine(@" SELECT cast(RHPLAZA as varchar(70)) +CAST(MFPLAZA AS VARCHAR(70)) AS RHKEY,RH14000_BAJAS.IDEMPLE, RH14000_BAJAS.RHPLAZA, RH14000_BAJAS.RHPUESTO, RH14000_BAJAS.RHSECCION, CASE WHEN NOMADMIN = RHFPUESTO THEN MFULNDES ELSE RHFPUESTO END AS SDFECHAALT ");
                         query.AppendLine(@" FROM RH14000_BAJAS with (nolock)  WHERE RH14000_BAJAS.RHTIPEMP IN (01) ");
                         query.AppendLine(@" AND RH14000_BAJAS.IDEMPLE NOT IN (99999) ");
                         query.AppendLine(@" ) RH14000 ");
@@ -186,9 +186,9 @@ namespace Integrador_CYTATOR_a_Nominas.Clases
                             query.AppendLine(@" BASE.HORASEXTRASDOBLES AS [Horas dobles], ");
                             query.AppendLine(@" BASE.HORASEXTRASTRIPLES AS [Horas triples] ");
                         }
-                        // An empty key table leaves cadenaEmpleados empty and produces "IN ()",
-                        // which SQL Server rejects; the error then surfaces through the catch in
-                        // getSelectQueryDataTable.
+                        // An empty key table leaves cadenaEmpleados empty; the IN list then
+                        // holds NULL, which matches no row.
+                        if (cadenaEmpleados == "") cadenaEmpleados = "NULL";
                         query.AppendLine(@" FROM(SELECT * FROM EMPLEADO.EMP_ALAL WHERE EMPNO IN ("+cadenaEmpleados+"))BASE");
                         // BETWEEN includes both ends, so movements on fechaF itself are returned.
                         // Dates are formatted with the server's own format to avoid day/month
@@ -252,11 +252,11 @@ namespace Integrador_CYTATOR_a_Nominas.Clases
                         if(tipo.Equals("DEPARTAMENTO"))
                         {
                             query.AppendLine(@" SELECT DISTINCT RHSECCION AS IDD, RHSECCION.SCDESCRIP AS [DESCRIPCION] ");
-                            query.AppendLine(@" FROM (SELECT RHSECCION,EMPLEADOMOVIMIENTOS.SDFECHAALT,RHTIPEMP,SDMOTMOVTO,SDFCHBAJA FROM dbo.EMPLEADOMOVIMIENTOS where RHTIPEMP in (01,06) and EMPLEADOMOVIMIENTOS.SDFECHAALT in ");
+                            query.AppendLine(@" FROM (SELECT RHKEY,RHSECCION,EMPLEADOMOVIMIENTOS.SDFECHAALT,RHTIPEMP,SDMOTMOVTO,SDFCHBAJA FROM dbo.EMPLEADOMOVIMIENTOS where RHTIPEMP in (01,06) and EMPLEADOMOVIMIENTOS.SDFECHAALT in ");
                             query.AppendLine(@" (SELECT MAX(SDFECHAALT) AS FECHA  FROM dbo.EMPLEADOMOVIMIENTOS WHERE  dbo.EMPLEADOMOVIMIENTOS.IDEMPLE NOT IN (99999) ");
                             query.AppendLine(@" GROUP BY IDEMPLE) ");
                             query.AppendLine(@" UNION ");
-                            query.AppendLine(@" SELECT RHSECCION,EMPLEADOMOVIMIENTOSBAJAS.SDFECHAALT,RHTIPEMP,SDMOTMOVTO,SDFCHBAJA FROM dbo.EMPLEADOMOVIMIENTOS2 ");
+                            query.AppendLine(@" SELECT RHKEY,RHSECCION,EMPLEADOMOVIMIENTOS2.SDFECHAALT,RHTIPEMP,SDMOTMOVTO,SDFCHBAJA FROM dbo.EMPLEADOMOVIMIENTOS2 ");
                             // Terminated employees are kept only for months of periods with PAGADO
                             // = 32 and NOMTIPO = 1; the year and month are taken from characters
                             // 1-4 and 5-6 of SDFECHAALT, which assumes a yyyyMMdd text value.
@@ -269,11 +269,11 @@ namespace Integrador_CYTATOR_a_Nominas.Clases
                             // window starting a month before CRPRDINAUG; the window ends the day
                             // before the month after CRPRDINAUG.
                             query.AppendLine(@" CASE WHEN DATEPART(DAY,SDFCHBAJA) IN(1,2,3,4) THEN ");
-                            query.AppendLine(@" CONVERT(CHAR(8),DATEADD(MONTH,-1,CAST(CRPRDINAUG,112)))) ");
+                            query.AppendLine(@" CONVERT(CHAR(8),DATEADD(MONTH,-1,CAST(CRPRDINAUG AS DATETIME)),112) ");
                             query.AppendLine(@" ELSE ");
                             query.AppendLine(@" DATEADD(MONTH,0,EMPLEADOMOVIMIENTOS2.SDFCHBAJA) ");
                             query.AppendLine(@" END ");
-                            query.AppendLine(@" AND(CONVERT(CHAR(8),DATEADD(DAY,-1,DATEADD(MONTH,1,CAST(CRPRDINAUG,112))))) ");
+                            query.AppendLine(@" AND(CONVERT(CHAR(8),DATEADD(DAY,-1,DATEADD(MONTH,1,CAST(CRPRDINAUG AS DATETIME))),112)) ");
                             query.AppendLine(@" )BASE ");
                             query.AppendLine(@" INNER JOIN RHSECCION on RHSECCION.SECCION=BASE.RHSECCION");
                             query.AppendLine(@" INNER JOIN EXTPUESTOSRH2 ON EXTPUESTOSRH2.RHKEY=BASE.RHKEY  WHERE EXTPUESTOSRH2.NOMINA=1");
@@ -284,22 +284,22 @@ namespace Integrador_CYTATOR_a_Nominas.Clases
                         if (tipo.Equals("HORARIO"))
                         {
                             query.AppendLine(@" SELECT DISTINCT HOPCODE AS IDD,HORARIOSRH.HOPDESC AS [DESCRIPCION] ");
-                            query.AppendLine(@" FROM (SELECT RHSECCION,EMPLEADOMOVIMIENTOS.SDFECHAALT,RHTIPEMP,SDMOTMOVTO,SDFCHBAJA FROM dbo.EMPLEADOMOVIMIENTOS where RHTIPEMP in (01,06) and EMPLEADOMOVIMIENTOS.SDFECHAALT in ");
+                            query.AppendLine(@" FROM (SELECT RHKEY,RHSECCION,EMPLEADOMOVIMIENTOS.SDFECHAALT,RHTIPEMP,SDMOTMOVTO,SDFCHBAJA FROM dbo.EMPLEADOMOVIMIENTOS where RHTIPEMP in (01,06) and EMPLEADOMOVIMIENTOS.SDFECHAALT in ");
                             query.AppendLine(@" (SELECT MAX(SDFECHAALT) AS FECHA  FROM dbo.EMPLEADOMOVIMIENTOS WHERE  dbo.EMPLEADOMOVIMIENTOS.IDEMPLE NOT IN (99999) ");
                             query.AppendLine(@" GROUP BY IDEMPLE) ");
                             query.AppendLine(@" UNION ");
-                            query.AppendLine(@" SELECT RHSECCION,EMPLEADOMOVIMIENTOSBAJAS.SDFECHAALT,RHTIPEMP,SDMOTMOVTO,SDFCHBAJA FROM dbo.EMPLEADOMOVIMIENTOS2 ");
+                            query.AppendLine(@" SELECT RHKEY,RHSECCION,EMPLEADOMOVIMIENTOS2.SDFECHAALT,RHTIPEMP,SDMOTMOVTO,SDFCHBAJA FROM dbo.EMPLEADOMOVIMIENTOS2 ");
                             query.AppendLine(@" INNER JOIN (SELECT MFANO AS ANO, MFMES AS MES FROM EMPLEADO.MOVFECHAS WHERE MFPERIODO IN (SELECT PERIODO FROM EMPLEADO.NOMINAPERIODOS WHERE PAGADO = 32 AND NOMTIPO = 1)  and NOMTIPO = 1 GROUP BY MFANO,MFMES) CALENDARIO ON CALENDARIO.ANO=SUBSTRING(EMPLEADOMOVIMIENTOS2.SDFECHAALT,1,4) AND CALENDARIO.MES=SUBSTRING(EMPLEADOMOVIMIENTOS2.SDFECHAALT,5,2) ");
                             query.AppendLine(@" left join (select *  from EMPLEADO.EMPNAUGMNO where NIDNOMINA=1 and NOMTIPO = 1 and NOMESTATUS=15)PERIODOS ON PERIODOS.NAUMESNOM=CALENDARIO.MES and PERIODOS.NAUAÑONOM=CALENDARIO.ANO ");
                             query.AppendLine(@" where EMPLEADOMOVIMIENTOS2.RHTIPEMP = 01  and EMPLEADOMOVIMIENTOS2.IDEMPLE NOT IN (99999) ");
                             query.AppendLine(@" AND EMPLEADOMOVIMIENTOS2.SDMOTMOVTO='BM' ");
                             query.AppendLine(@" AND EMPLEADOMOVIMIENTOS2.SDFCHBAJA BETWEEN ");
                             query.AppendLine(@" CASE WHEN DATEPART(DAY,SDFCHBAJA) IN(1,2,3,4) THEN ");
-                            query.AppendLine(@" CONVERT(CHAR(8),DATEADD(MONTH,-1,CAST(CRPRDINAUG,112)))) ");
+                            query.AppendLine(@" CONVERT(CHAR(8),DATEADD(MONTH,-1,CAST(CRPRDINAUG AS DATETIME)),112) ");
                             query.AppendLine(@" ELSE ");
                             query.AppendLine(@" DATEADD(MONTH,0,EMPLEADOMOVIMIENTOS2.SDFCHBAJA) ");
                             query.AppendLine(@" END ");
-                            query.AppendLine(@" AND(CONVERT(CHAR(8),DATEADD(DAY,-1,DATEADD(MONTH,1,CAST(CRPRDINAUG,112))))) ");
+                            query.AppendLine(@" AND(CONVERT(CHAR(8),DATEADD(DAY,-1,DATEADD(MONTH,1,CAST(CRPRDINAUG AS DATETIME))),112)) ");
                             query.AppendLine(@" )BASE ");
                             query.AppendLine(@" INNER JOIN HORARIOSRH2 ON HORARIOSRH2.RHKEY=BASE.RHKEY ");
                             query.AppendLine(@" INNER JOIN HORARIOSRH ON HORARIOSRH.SEQCODE = HORARIOSRH2.SEQCODE left join ");
@@ -363,7 +363,8 @@ namespace Integrador_CYTATOR_a_Nominas.Clases
 
                     // whereSB was just cleared, so the query has no filter and returns every
                     // business unit.
-                    dtResultado = getSelectQueryDataTable(tablaSB.ToString(), campoSB.ToString(), whereSB.ToString(), con);
+                    // A failed Open returns null and leaves the driver's message in mensajeError.
+                    if (con != null) dtResultado = getSelectQueryDataTable(tablaSB.ToString(), campoSB.ToString(), whereSB.ToString(), con);
                 }
                 else
                 {
@@ -415,7 +416,8 @@ namespace Integrador_CYTATOR_a_Nominas.Clases
                     // Rows with an empty database name are left out.
                     whereSB.AppendLine(@" AND RHBDADD<>''");
                     
-                    dtResultado = getSelectQueryDataTable(tablaSB.ToString(), campoSB.ToString(), whereSB.ToString(), con);
+                    // A failed Open returns null and leaves the driver's message in mensajeError.
+                    if (con != null) dtResultado = getSelectQueryDataTable(tablaSB.ToString(), campoSB.ToString(), whereSB.ToString(), con);
                 }
                 else
                 {
@@ -459,7 +461,7 @@ namespace Integrador_CYTATOR_a_Nominas.Clases
 
                     tablaSB.AppendLine(@" RECHUM10.DBO.EMPRESAS ");
 
-                    dtResultado = getSelectQueryDataTable(tablaSB.ToString(), campoSB.ToString(), "", con);
+                    if (con != null) dtResultado = getSelectQueryDataTable(tablaSB.ToString(), campoSB.ToString(), "", con);
                 }
                 else
                 {

@@ -59,7 +59,7 @@ namespace Integrador.Tests
             FrmConfigConexion otra = new FrmConfigConexion();
             string[] mostrados = null;
             Mensajes.En(otra, () => mostrados = new[] { "txtServidorMI", "txtUsuarioMI", "txtPassMI", "txtServidorCYTATOR", "txtUsuarioCYTATOR", "txtPassCYTATOR" }
-                .Select(c => Forma.Control<TextBox>(otra, c).Text).ToArray(), Config.SinConexion);
+                .Select(c => Forma.Control<TextBox>(otra, c).Text).ToArray(), Config.FallaDelDriver);
             Assert.Equal(new[] { Config.Servidor, "sa", "p=1", Config.Servidor, "usrC", "pC" }, mostrados);
         }
 
@@ -107,9 +107,9 @@ namespace Integrador.Tests
                 unidades.SELECT_UnidadNegocio(Config.Servidor, "sa", "clave", "CYTATOR");
             });
 
-            Assert.Contains(Config.SinConexion, cytator.mensajeError);
-            Assert.Contains(Config.SinConexion, nominas.mensajeError);
-            Assert.Contains(Config.SinConexion, unidades.mensajeError);
+            Assert.Contains(Config.FallaDelDriver, cytator.mensajeError);
+            Assert.Contains(Config.FallaDelDriver, nominas.mensajeError);
+            Assert.Contains(Config.FallaDelDriver, unidades.mensajeError);
         }
 
         [Fact]
