@@ -66,8 +66,9 @@ namespace Integrador_CYTATOR_a_Nominas.Clases
 
                         if (dtEmpleado != null && dtEmpleado.Rows.Count > 0)
                         {
-                            // con is reassigned from the source connection to payroll. The source
-                            // one was only used by Fill, which leaves a closed connection closed.
+                            // con is reassigned from the source connection to payroll. ConexionSQL
+                            // opened the source one and Fill leaves it open, so it is closed first.
+                            con.Close();
                             con = ConexionSQL(passCYTATOR, usuarioCYTATOR, bdCYTATOR, servidorCYTATOR);
 
                             // Payroll is keyed by the source NumeroEmpleado, not by the OP passed
@@ -187,12 +188,13 @@ namespace Integrador_CYTATOR_a_Nominas.Clases
                         query.AppendLine("WHERE OP=@OP");
 
                         formatoFechaSQL = arregloInformacion[7];
-                        // Fill opens and closes the source connection itself, so no explicit Close
-                        // is needed before con is replaced.
+                        // Fill leaves the open source connection open, so it is closed before con
+                        // is replaced.
                         dtEmpleado = SelectEmpleadoPorOP(query.ToString(), con, arregloInformacion[5]);
 
                         if (dtEmpleado != null && dtEmpleado.Rows.Count > 0)
                         {
+                            con.Close();
                             con = ConexionSQL(passCYTATOR, usuarioCYTATOR, bdCYTATOR, servidorCYTATOR);
 
                             // Unlike CambiosEmpleados, there is no existence check. An unknown
@@ -310,6 +312,7 @@ namespace Integrador_CYTATOR_a_Nominas.Clases
 
                         if (dtEmpleado != null && dtEmpleado.Rows.Count > 0)
                         {
+                            con.Close();
                             con = ConexionSQL(passCYTATOR, usuarioCYTATOR, bdCYTATOR, servidorCYTATOR);
 
                             query.Clear();

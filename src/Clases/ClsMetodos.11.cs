@@ -74,8 +74,9 @@ namespace Integrador_CYTATOR_a_Nominas.Clases
                         // true.
                         if (dtEmpleado != null && dtEmpleado.Rows.Count > 0)
                         {
-                            // con is reassigned to the payroll database, so the source connection
-                            // object is no longer referenced from here on.
+                            // The source connection is closed before con is reassigned to the
+                            // payroll database.
+                            this.con.Close();
                             this.con = this.ConexionSQL(this.passCYTATOR, this.usuarioCYTATOR, this.bdCYTATOR, this.servidorCYTATOR);
 
                             // The key derived by the query decides between updating an existing
@@ -86,7 +87,7 @@ namespace Integrador_CYTATOR_a_Nominas.Clases
 
                                 this.query.AppendLine("UPDATE IDSEmployees");
                                 this.query.AppendLine("SET FechaAntiguedad = @FechaIngreso");
-                                this.query.AppendLine(", ClaveEmpleado = @NombreEmpleado");
+                                this.query.AppendLine(", NombreEmpleado = @NombreEmpleado");
                                 this.query.AppendLine(", FechaIngreso = @FechaAntiguedad");
                                 this.query.AppendLine(", ClaveEmpleadoIDS = @ClaveEmpleadoANT");
                                 this.query.AppendLine(", ManualUser = 1");
@@ -100,7 +101,7 @@ namespace Integrador_CYTATOR_a_Nominas.Clases
                                 comm.Parameters.Add("@NombreEmpleado", SqlDbType.Char).Value = dtEmpleado.Rows[0]["NombreEmpleado"];
                                 comm.Parameters.Add("@FechaAntiguedad", SqlDbType.Char).Value = dtEmpleado.Rows[0]["FechaIngreso"];
                                 comm.Parameters.Add("@ClaveEmpleadoANT", SqlDbType.Decimal).Value = "2";
-                                comm.Parameters.Add("@ClaveEmp", SqlDbType.Char).Value = "";
+                                comm.Parameters.Add("@ClaveEmp", SqlDbType.Char).Value = dtEmpleado.Rows[0]["ClaveEmpleado"].ToString();
 
                                 // The incident date is formatted as text to match the configured
                                 // SQL date format.
@@ -257,6 +258,7 @@ namespace Integrador_CYTATOR_a_Nominas.Clases
                 catch (Exception ex)
                 {
                     MessageBox.Show(ex.Message);
+                    if (this.con != null) this.con.Close();
                 }
             });
 
@@ -281,9 +283,8 @@ namespace Integrador_CYTATOR_a_Nominas.Clases
                 {
                     this.SELECT_Acceso();
 
-                    // Validation checks the stored SQL settings, while the connection below uses
-                    // the values passed in.
-                    if (this.servidorSQL.Trim().Length > 0 && this.usuarioSQL.Trim().Length > 0 && this.passSQL.Trim().Length > 0 && this.bdSQL.Trim().Length > 0)
+                    // Validation uses the connection values passed in, as BajaIDSEmployee does.
+                    if (servidorCN.Trim().Length > 0 && usuarioCN.Trim().Length > 0 && passCN.Trim().Length > 0 && baseDatosCN.Trim().Length > 0)
                     {
                         this.con = this.ConexionSQL(passCN, usuarioCN, baseDatosCN, servidorCN);
 
@@ -315,6 +316,7 @@ namespace Integrador_CYTATOR_a_Nominas.Clases
                     // Exceptions are shown to the user instead of being stored, so error stays
                     // unchanged and the method returns false.
                     MessageBox.Show(ex.Message);
+                    if (this.con != null) this.con.Close();
                 }
             });
 

@@ -201,9 +201,9 @@ namespace Integrador_CYTATOR_a_Nominas.Clases
             query.AppendLine("select idDepartamento ");
             query.AppendLine("from tDepartamentos , tNegocios ");
             query.AppendLine("where tDepartamentos.IDNegocio=tnegocios.IDnegocio  and ");
-            // DESCRIPCION is cast to varchar so both CASE branches compare as text against the
-            // configured value.
-            query.AppendLine("(CASE  WHEN dbo.Para1('NOMINAS.CONFIG.RFCPUC') = 1 THEN  cast(DESCRIPCION as varchar)   ELSE RFC  END) =dbo.para1('NOMINAS.CONFIG.UNIDADNEGOCIO')  and  claveDepartamento=@claveDepartamento");
+            // DESCRIPCION is cast to varchar(max), so a long description is not cut to 30
+            // characters and both CASE branches compare as text against the configured value.
+            query.AppendLine("(CASE  WHEN dbo.Para1('NOMINAS.CONFIG.RFCPUC') = 1 THEN  cast(DESCRIPCION as varchar(max))   ELSE RFC  END) =dbo.para1('NOMINAS.CONFIG.UNIDADNEGOCIO')  and  claveDepartamento=@claveDepartamento");
             SqlCommand cmd = new SqlCommand(query.ToString(), con);
             cmd.Parameters.Add("@claveDepartamento", SqlDbType.Char).Value = clave;
             SqlDataReader dr = cmd.ExecuteReader();

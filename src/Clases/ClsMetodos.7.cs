@@ -221,10 +221,10 @@ namespace Integrador_CYTATOR_a_Nominas.Clases
                     query.AppendLine("par_Formatos_Fecha_Hora ");
                     query.AppendLine("WHERE");
                     query.AppendLine("Id = 2 ");
-                    Command = new SqlCommand(query.ToString(), con);
-                    Reader = Command.ExecuteReader();
                     try
                     {
+                        Command = new SqlCommand(query.ToString(), con);
+                        Reader = Command.ExecuteReader();
                         // An empty result or a NULL column leaves formato as an empty string, so
                         // callers must handle "" as "no format configured".
                         if (Reader.Read() && Reader[0] != DBNull.Value)
@@ -236,8 +236,8 @@ namespace Integrador_CYTATOR_a_Nominas.Clases
                     }
                     catch (Exception)
                     {
-                        // Any failure while reading also gives back an empty string rather than
-                        // throwing.
+                        // Any failure while querying or reading also gives back an empty string
+                        // rather than throwing.
                         formato = "";
                     }
                     finally

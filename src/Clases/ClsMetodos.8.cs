@@ -28,8 +28,8 @@ namespace Integrador_CYTATOR_a_Nominas.Clases {
                 // Abrimos la conexión
                 try {
                     // The payroll connection fields read by SELECT_Acceso must all be non-blank
-                    // before anything is queried; otherwise the method only sets mensajeError and
-                    // error and still returns true.
+                    // before anything is queried; otherwise the method sets mensajeError and
+                    // error and returns false.
                     if (servidorCYTATOR.Trim().Length > 0 && usuarioCYTATOR.Trim().Length > 0 && passCYTATOR.Trim().Length > 0 && bdCYTATOR.Trim().Length > 0) {
                         // The source connection takes its values from the array in the order pass,
                         // user, database, server, as indexes 2, 1, 3, 0; the payroll connection
@@ -55,13 +55,13 @@ namespace Integrador_CYTATOR_a_Nominas.Clases {
                         query.AppendLine("    , 0                       nsaucio");
                         query.AppendLine("    , 0                       montoapor");
                         query.AppendLine("    , ''                      tmonapor");
-                        query.AppendLine("    , ''                      sisresppatro");
+                        query.AppendLine("    , YEMP.HIRE_DATE          sisresppatro");
                         query.AppendLine("    , ''                      sregimen");
                         query.AppendLine("    , ''                      sclave");
                         query.AppendLine("    , 0                       nextener");
                         query.AppendLine("    , 0                       nppecesaf");
                         // The source select fills most columns with '' or 0 constants; only
-                        // idempleado, scnombre and ffecalt come from YEMPLOYEE, so the insert
+                        // idempleado, scnombre, ffecalt and sisresppatro come from YEMPLOYEE, so the insert
                         // below stores placeholders for every other field.
                         query.AppendLine("    , ''                      ctalocalse");
                         query.AppendLine("    , 0                       tasapatrin");
@@ -197,10 +197,7 @@ namespace Integrador_CYTATOR_a_Nominas.Clases {
                                 command.Parameters.Add("@bCfdiIntegral", System.Data.SqlDbType.Decimal).Value = dtEmpleado.Rows[0]["tasacuorin"];
                                 command.Parameters.Add("@nIntegralSalary", System.Data.SqlDbType.Money).Value = dtEmpleado.Rows[0]["nppecesaf"];
                                 command.Parameters.Add("@sLoanType", System.Data.SqlDbType.Char).Value = dtEmpleado.Rows[0]["ctalocalse"];
-                                // sisresppatro is selected as an empty string, so
-                                // Convert.ToDateTime fails here whenever the employee exists in
-                                // the source and not in payroll, sending control to the catch
-                                // block.
+                                // sisresppatro is the hire date, as selected above.
                                 if (formatoFechaSQL == "MM/DD/YYYY") command.Parameters.Add("@sIntegralApplicationDate", System.Data.SqlDbType.Date).Value = Convert.ToDateTime(dtEmpleado.Rows[0]["sisresppatro"]).ToShortDateString();
                                 else command.Parameters.Add("@sIntegralApplicationDate", System.Data.SqlDbType.Date).Value = Convert.ToDateTime(dtEmpleado.Rows[0]["sisresppatro"]).ToString("yyyy-MM-dd");
                                 command.Parameters.Add("@sPeriodicity", System.Data.SqlDbType.Char).Value = dtEmpleado.Rows[0]["sclave"];
@@ -214,10 +211,13 @@ namespace Integrador_CYTATOR_a_Nominas.Clases {
                                 command.ExecuteNonQuery();
                                 con.Close();
                             }
+                        } else {
+                            isInserted = false;
                         }
                     } else {
                         mensajeError = "Algunos campos del servidor están vacíos";
                         error = true;                        
+                        isInserted = false;
                     }
                 } catch (Exception isex) {
                     // Any failure, including a missing source row column or a date conversion, is
@@ -237,8 +237,8 @@ namespace Integrador_CYTATOR_a_Nominas.Clases {
                 }
             });
 
-            // True means no exception was caught; it is also true when the employee already
-            // existed, the source row was missing, or the server settings were blank.
+            // True means no exception was caught and the employee was inserted or already
+            // existed; a missing source row or blank server settings give false.
             return isInserted;
         }
         #endregion

@@ -35,23 +35,26 @@ namespace Integrador_CYTATOR_a_Nominas.Clases {
                         query.AppendLine("select edic_loccod, edic_numemp, edic_nomemp, edic_nomemp, edic_numemp, edic_locnum, edic_locnum, edic_locnum, " +
                                          "edic_locnum, edic_locnum, edic_locnum, edic_locnum, edic_locnum, edic_locmon, edic_locdat, edic_rotatl, " +
                                          "edic_loccod, edic_locnum, edic_loccod, edic_loccod, edic_loccod, edic_locmon, edic_locmon, edic_locmon, " +
-                                         "edic_loccod, edic_locdat, edic_locdat, edic_locmon, edic_locnum, edic_locmon " +
-                                         "from edico where edic_stsemp = '1' and edic_numemp = @pEmpleado for update");
+                                         "edic_locdat, edic_locdat, edic_locdat, edic_locmon, edic_locnum, edic_locmon " +
+                                         "from edico where edic_stsemp = '1' and edic_numemp = @pEmpleado");
                         query.AppendLine("SET ansi_warnings off");
                         query.AppendLine("SET ANSI_NULLS ON");
                         query.AppendLine("declare @mesg varchar(254)");
+                        // The variables the batch assigns; @n1 is the employee's key in its location.
+                        query.AppendLine("declare @n1 varchar(254)=@pEmpleadoLoc,@n7 varchar(254),@n8 varchar(254),@n9 varchar(254),@n13 varchar(254),@n14 varchar(254),@n15 varchar(254),@n17 varchar(254),@n18 varchar(254),@n20 varchar(254)");
+                        query.AppendLine("declare @n21 varchar(254),@n22 varchar(254),@n25 varchar(254),@n30 varchar(254),@n31 varchar(254),@n33 varchar(254),@n36 varchar(254),@n37 varchar(254),@n39 varchar(254)");
                         query.AppendLine("		DECLARE @MesProceso tinyint");
                         // Both values come from the database server's clock, not the client's. For
                         // example, in March @MesProceso is 3, and line 43 compares it as the
                         // char(2) text "3".
                         query.AppendLine("		SELECT  @MesProceso =  convert( tinyint, datepart(m, getdate()))");
                         query.AppendLine("		DECLARE @AnioProceso smallint");
-                        query.AppendLine("		SELECT  @AnioProceso =  convert( tinyint, datepart(yy, getdate()))");
+                        query.AppendLine("		SELECT  @AnioProceso =  convert( smallint, datepart(yy, getdate()))");
                         query.AppendLine("        declare @salariobase money");
-                        query.AppendLine("		select      edic_saldia");
+                        query.AppendLine("		select      @salariobase = edic_saldia");
                         query.AppendLine("		               from edi_empdiasal");
-                        query.AppendLine("		               where edic_loccod =  @pcLocCod");
-                        query.AppendLine("		               and	edic_numemp = @pnNumEmp");
+                        query.AppendLine("		               where edic_loccod =  @pLocalidad");
+                        query.AppendLine("		               and	edic_numemp = @pEmpleadoLoc");
                         query.AppendLine("		               and	edic_empano = convert(char(4),@AnioProceso)");
                         query.AppendLine("		               and	edic_empmes = convert(char(2),@MesProceso)");
                         // The NOT EXISTS keeps only the row with the highest edic_dtemes for that
@@ -84,7 +87,7 @@ namespace Integrador_CYTATOR_a_Nominas.Clases {
                         // The monthly salary falls back to @salariobase when it is zero or
                         // negative. For example, edic_salmon -5 gives @salariobase, and
                         // edic_salmon 1200 gives 1200.
-                        query.AppendLine("@n36=case when convert(decimal(16,5),E.edic_salmon) <=0 OR E.edic_salmon =NULL THEN @salariobase ELSE E.edic_salmon END,");
+                        query.AppendLine("@n36=case when convert(decimal(16,5),E.edic_salmon) <=0 OR E.edic_salmon IS NULL THEN @salariobase ELSE E.edic_salmon END,");
                         query.AppendLine("@n37=E.edic_sueint,");
                         query.AppendLine("@n39='X'");
                         query.AppendLine("from edico E(nolock)");
@@ -105,9 +108,9 @@ namespace Integrador_CYTATOR_a_Nominas.Clases {
                         // A null table or zero rows means there is no active employee with that
                         // number, and the method ends without writing anything.
                         if ((dtEmpleado != null) && (dtEmpleado.Rows.Count > 0)) {
-                            // con now points to the payroll database. The source connection is no
-                            // longer held by any variable, and the finally block closes only this
-                            // one.
+                            // The source connection is closed before con points to the payroll
+                            // database, which the finally block closes.
+                            con.Close();
                             con = ConexionSQL(passCYTATOR, usuarioCYTATOR, bdCYTATOR, servidorCYTATOR);
                             // arregloInformacion[6] is the same key that the batch above binds as
                             // @pEmpleadoLoc.
@@ -168,7 +171,7 @@ namespace Integrador_CYTATOR_a_Nominas.Clases {
                                 query.AppendLine("prlmotbaja) ");
                                 query.AppendLine("values (@n1,@n2,@n3,@n4,@n5,@n6,@n7,@n8,@n9,@n10,@n11,@n12,@n13,@n14,@n15,@n16,@n17,@n18,@n19,@n20," +
                                     " @n21,@n22,@n23,@n24,@n25,@n26,@n27,@n28,@n29,@n30,@n31,@n32,@n33,@n34,@n35,@n36,@n37,@n38,@n39,@n40,@n41,@n42," +
-                                    " @n43,@n44,@n45,@n46,@n47,@n48,@n49,@n50,@n51)");
+                                    " @n43,@n44,@n45,@n46,@n47,@n48)");
 
                                 SqlCommand cmd = new SqlCommand(query.ToString(), con);
                                 // Column 5 of the row is never read. @n6 through @n26 each take
@@ -205,6 +208,8 @@ namespace Integrador_CYTATOR_a_Nominas.Clases {
                                 // This value is fixed at 1 and does not come from the source row.
                                 cmd.Parameters.Add("@n27", SqlDbType.Decimal).Value = 1;
                                 cmd.Parameters.Add("@n28", SqlDbType.Char).Value = dtEmpleado.Rows[0][27];
+                                // The source row has no value for the columns after the 28th: they are stored as NULL.
+                                for (int n = 29; n <= 48; n++) cmd.Parameters.Add("@n" + n, SqlDbType.Char).Value = DBNull.Value;
                                 // This is the only write to the payroll database in this method.
                                 // Nothing is written there before this statement runs.
                                 cmd.ExecuteNonQuery();
@@ -212,10 +217,10 @@ namespace Integrador_CYTATOR_a_Nominas.Clases {
                             }
                         }
                     } else {
-                        // In this branch the method still returns true. The failure is reported
-                        // only through error and mensajeError.
+                        // Missing settings make this method return false, as in the update method.
                         mensajeError = "Verifique que los datos esten completos para la conexion a base de datos.\nRevise la información en la opción de configuraciones.";
                         error = true;
+                        isInserted = false;
                     }
                     
                 } catch (Exception ex) {
@@ -256,20 +261,23 @@ namespace Integrador_CYTATOR_a_Nominas.Clases {
                         query.AppendLine("select edic_loccod, edic_numemp, edic_nomemp, edic_nomemp, edic_numemp, edic_locnum, edic_locnum, edic_locnum, " +
                                          "edic_locnum, edic_locnum, edic_locnum, edic_locnum, edic_locnum, edic_locmon, edic_locdat, edic_rotatl, " +
                                          "edic_loccod, edic_locnum, edic_loccod, edic_loccod, edic_loccod, edic_locmon, edic_locmon, edic_locmon, " +
-                                         "edic_loccod, edic_locdat, edic_locdat, edic_locmon, edic_locnum, edic_locmon " +
-                                         "from edico where edic_stsemp = '1' and edic_numemp = @pEmpleado for update");
+                                         "edic_locdat, edic_locdat, edic_locdat, edic_locmon, edic_locnum, edic_locmon " +
+                                         "from edico where edic_stsemp = '1' and edic_numemp = @pEmpleado");
                         query.AppendLine("SET ansi_warnings off");
                         query.AppendLine("SET ANSI_NULLS ON");
                         query.AppendLine("declare @mesg varchar(254)");
+                        // The variables the batch assigns; @n1 is the employee's key in its location.
+                        query.AppendLine("declare @n1 varchar(254)=@pEmpleadoLoc,@n7 varchar(254),@n8 varchar(254),@n9 varchar(254),@n13 varchar(254),@n14 varchar(254),@n15 varchar(254),@n17 varchar(254),@n18 varchar(254),@n20 varchar(254)");
+                        query.AppendLine("declare @n21 varchar(254),@n22 varchar(254),@n25 varchar(254),@n30 varchar(254),@n31 varchar(254),@n33 varchar(254),@n36 varchar(254),@n37 varchar(254),@n39 varchar(254)");
                         query.AppendLine("		DECLARE @MesProceso tinyint");
                         query.AppendLine("		SELECT  @MesProceso =  convert( tinyint, datepart(m, getdate()))");
                         query.AppendLine("		DECLARE @AnioProceso smallint");
-                        query.AppendLine("		SELECT  @AnioProceso =  convert( tinyint, datepart(yy, getdate()))");
+                        query.AppendLine("		SELECT  @AnioProceso =  convert( smallint, datepart(yy, getdate()))");
                         query.AppendLine("        declare @salariobase money");
-                        query.AppendLine("		select      edic_saldia");
+                        query.AppendLine("		select      @salariobase = edic_saldia");
                         query.AppendLine("		               from edi_empdiasal");
-                        query.AppendLine("		               where edic_loccod =  @pcLocCod");
-                        query.AppendLine("		               and	edic_numemp = @pnNumEmp");
+                        query.AppendLine("		               where edic_loccod =  @pLocalidad");
+                        query.AppendLine("		               and	edic_numemp = @pEmpleadoLoc");
                         query.AppendLine("		               and	edic_empano = convert(char(4),@AnioProceso)");
                         query.AppendLine("		               and	edic_empmes = convert(char(2),@MesProceso)");
                         query.AppendLine("		               and not exists (select edic_loccod from edi_empdiasal a1 where a1.edic_loccod = edi_empdiasal.edic_loccod and  a1.edic_numemp = edi_empdiasal.edic_numemp and a1.edic_empano = edi_empdiasal.edic_empano and a1.edic_dtemes > edi_empdiasal.edic_dtemes)");
@@ -295,7 +303,7 @@ namespace Integrador_CYTATOR_a_Nominas.Clases {
                         query.AppendLine("@n30=@newcode,");
                         query.AppendLine("@n31=@newcode,");
                         query.AppendLine("@n33=E.edic_topdia,");
-                        query.AppendLine("@n36=case when convert(decimal(16,5),E.edic_salmon) <=0 OR E.edic_salmon =NULL THEN @salariobase ELSE E.edic_salmon END,");
+                        query.AppendLine("@n36=case when convert(decimal(16,5),E.edic_salmon) <=0 OR E.edic_salmon IS NULL THEN @salariobase ELSE E.edic_salmon END,");
                         query.AppendLine("@n37=E.edic_sueint,");
                         query.AppendLine("@n39='X'");
                         query.AppendLine("from edico E(nolock)");
@@ -310,6 +318,7 @@ namespace Integrador_CYTATOR_a_Nominas.Clases {
                         dtEmpleado = ConsultarEmpleadoOrigen(query.ToString(), con, arregloInformacion);
 
                         if ((dtEmpleado != null) && (dtEmpleado.Rows.Count > 0)) {
+                            con.Close();
                             con = ConexionSQL(passCYTATOR, usuarioCYTATOR, bdCYTATOR, servidorCYTATOR);
                             // The update runs only when the employee already exists in payroll. An
                             // employee who is not there yet is left for InsertarEmpleadosNominas.
@@ -345,24 +354,24 @@ namespace Integrador_CYTATOR_a_Nominas.Clases {
                                 query.AppendLine("merpagov = @n26 ,");
                                 query.AppendLine("prlempsexo = @n27 ,");
                                 query.AppendLine("merpagoc = @n28 ,");
-                                query.AppendLine("factvaca = @n29 ,");
-                                query.AppendLine("prlempplc = @n30 ,");
-                                query.AppendLine("prlconst = @n31 ,");
-                                query.AppendLine("prljordiaria = @n32 ,  ");
-                                query.AppendLine("prljorprom = @n33 ,");
-                                query.AppendLine("prlimsert = @n34 ,");
-                                query.AppendLine("prltipcon = @n35 ,");
-                                query.AppendLine("cuentapp = @n36 ,");
-                                query.AppendLine("prltipsal = @n37 ,");
-                                query.AppendLine("porcpp = @n38 ,  ");
-                                query.AppendLine("prlfecing = @n39 ,");
-                                query.AppendLine("prlfecsap = @n40 ,");
-                                query.AppendLine("prlsalario = @n41 ,");
-                                query.AppendLine("prltopsal = @n42 ,");
-                                query.AppendLine("prlcartilla = @n43 ,");
-                                query.AppendLine("prlrotatl = @n44 ,  ");
-                                query.AppendLine("prldiasalimss = @n45 ,");
-                                query.AppendLine("prlclavesp = @n46 ");
+                                query.AppendLine("factvaca = ISNULL(@n29, factvaca) ,");
+                                query.AppendLine("prlempplc = ISNULL(@n30, prlempplc) ,");
+                                query.AppendLine("prlconst = ISNULL(@n31, prlconst) ,");
+                                query.AppendLine("prljordiaria = ISNULL(@n32, prljordiaria) ,  ");
+                                query.AppendLine("prljorprom = ISNULL(@n33, prljorprom) ,");
+                                query.AppendLine("prlimsert = ISNULL(@n34, prlimsert) ,");
+                                query.AppendLine("prltipcon = ISNULL(@n35, prltipcon) ,");
+                                query.AppendLine("cuentapp = ISNULL(@n36, cuentapp) ,");
+                                query.AppendLine("prltipsal = ISNULL(@n37, prltipsal) ,");
+                                query.AppendLine("porcpp = ISNULL(@n38, porcpp) ,  ");
+                                query.AppendLine("prlfecing = ISNULL(@n39, prlfecing) ,");
+                                query.AppendLine("prlfecsap = ISNULL(@n40, prlfecsap) ,");
+                                query.AppendLine("prlsalario = ISNULL(@n41, prlsalario) ,");
+                                query.AppendLine("prltopsal = ISNULL(@n42, prltopsal) ,");
+                                query.AppendLine("prlcartilla = ISNULL(@n43, prlcartilla) ,");
+                                query.AppendLine("prlrotatl = ISNULL(@n44, prlrotatl) ,  ");
+                                query.AppendLine("prldiasalimss = ISNULL(@n45, prldiasalimss) ,");
+                                query.AppendLine("prlclavesp = ISNULL(@n46, prlclavesp) ");
                                 query.AppendLine("    ");
                                 // Each row whose prlnumemp equals @n9 and whose prlplcsap equals
                                 // @n5 is overwritten with the same values.
@@ -405,6 +414,8 @@ namespace Integrador_CYTATOR_a_Nominas.Clases {
                                 // This value is fixed at 1 and does not come from the source row.
                                 cmd.Parameters.Add("@n27", System.Data.SqlDbType.Decimal).Value = 1;
                                 cmd.Parameters.Add("@n28", System.Data.SqlDbType.Char).Value = dtEmpleado.Rows[0][27];
+                                // The source row has no value for @n29 to @n46, so those columns keep theirs; @n47 receives prlempcns.
+                                for (int n = 29; n <= 47; n++) cmd.Parameters.Add("@n" + n, System.Data.SqlDbType.Char, 30).Value = DBNull.Value;
                                 cmd.ExecuteNonQuery();
                                 con.Close();
                                 
