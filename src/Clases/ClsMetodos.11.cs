@@ -103,14 +103,14 @@ namespace Integrador_CYTATOR_a_Nominas.Clases
                                 comm.Parameters.Add("@ClaveEmpleadoANT", SqlDbType.Decimal).Value = "2";
                                 comm.Parameters.Add("@ClaveEmp", SqlDbType.Char).Value = dtEmpleado.Rows[0]["ClaveEmpleado"].ToString();
 
-                                // The incident date is formatted as text to match the configured
-                                // SQL date format.
+                                // The incident date is the short date text for "YYYY-MM-DD" and the
+                                // date itself otherwise, so no month-first text is reparsed.
                                 if(this.formatoFechaSQL == "YYYY-MM-DD"){
                                     comm.Parameters.Add("@FechaIncidente", SqlDbType.Date).Value = Convert.ToDateTime(dtEmpleado.Rows[0]["FechaIngreso"]).ToShortDateString();
                                 }
                                 else
                                 {
-                                    comm.Parameters.Add("@FechaIncidente", SqlDbType.Date).Value = Convert.ToDateTime(dtEmpleado.Rows[0]["FechaIngreso"]).ToString("MM/dd/yyyy");
+                                    comm.Parameters.Add("@FechaIncidente", SqlDbType.Date).Value = Convert.ToDateTime(dtEmpleado.Rows[0]["FechaIngreso"]);
                                 }
 
                                 comm.Parameters.Add("@Company", SqlDbType.Char).Value = dtEmpleado.Rows[0]["ClaveEmpleado"].ToString();

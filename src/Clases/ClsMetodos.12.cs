@@ -230,14 +230,14 @@ namespace Integrador_CYTATOR_a_Nominas.Clases
                         this.query.AppendLine("select");
                         // Quotes in BaseOrigen are doubled because it is embedded as a string
                         // literal.
-                        this.query.AppendLine("		emp_numero as Id, emp_razon_social as empresa , '" + (Master.BaseOrigen ?? "").Replace("'", "''") + "' as empresabd,");
-                        this.query.AppendLine("		emp_rfc as rfcempresa, 0 as empleado ,  '' Metodo, 0  as id_csequencia ,");
+                        this.query.AppendLine("		e.emp_numero as Id, emp_razon_social as empresa , '" + (Master.BaseOrigen ?? "").Replace("'", "''") + "' as empresabd,");
+                        this.query.AppendLine("		e.emp_rfc as rfcempresa, 0 as empleado ,  '' Metodo, 0  as id_csequencia ,");
                         this.query.AppendLine("		0 as num_serie, 0 as num_folio, '' num_ejercicio, '' as num_periodo ,");
                         this.query.AppendLine("		 1 as Aplicado, '' as mensaje_aplicado from ");
                         this.query.AppendLine("		ralvolin.dbo.empresas  e");
                         this.query.AppendLine("		join ralvolin.dbo.empresas_tae t on t.emp_numero = e.emp_numero");
                         this.query.AppendLine("		and t.S_SYNC_CENTRO_DRALELIX = 4");
-                        this.query.AppendLine("		and emp_rfc =t.emp_rfc");
+                        this.query.AppendLine("		and e.emp_rfc =t.emp_rfc");
                         this.query.AppendLine("");
 
                         // Clearing the access table before reassigning drops the credential rows;
@@ -288,12 +288,12 @@ namespace Integrador_CYTATOR_a_Nominas.Clases
 
                         this.query.Clear();
                         this.query.AppendLine("Select ");
-                        // COALESCE with 0 makes a missing joined value show as "0" instead of
-                        // null.
-                        this.query.AppendLine("		COALESCE(RTRIM(e.emp_bd), 0) as DesBD");
+                        // COALESCE with '0' makes a missing joined value show as "0" instead of
+                        // null; the literal is text, so text values are not converted to int.
+                        this.query.AppendLine("		COALESCE(RTRIM(e.emp_bd), '0') as DesBD");
                         this.query.AppendLine("		,CENTRO_DRALELIX as CvePersonal");
                         this.query.AppendLine("		,COALESCE(RTRIM(e.emp_razon_social), RTRIM(RazonSocial)) as RazonSocial");
-                        this.query.AppendLine("		,COALESCE(RTRIM(e.emp_rfc), 0) as Rfc");
+                        this.query.AppendLine("		,COALESCE(RTRIM(e.emp_rfc), '0') as Rfc");
                         this.query.AppendLine("		,Activa from  ");
                         this.query.AppendLine("		TBLEmpresaOY ");
                         this.query.AppendLine("		left outer join Companias on CveComp = CvePersonal");
@@ -349,15 +349,16 @@ namespace Integrador_CYTATOR_a_Nominas.Clases
                         this.query.Clear();
                         this.query.AppendLine("Use Ralvolin");
                         this.query.AppendLine("select");
-                        this.query.AppendLine("		emp_numero as Id, emp_razon_social as empresa , '" + (Master.BaseOrigen ?? "").Replace("'", "''") + "' as empresabd,");
-                        this.query.AppendLine("		emp_rfc as rfcempresa, 0 as empleado ,  '' Metodo, 0  as id_csequencia ,");
+                        this.query.AppendLine("		e.emp_numero as Id, emp_razon_social as empresa , '" + (Master.BaseOrigen ?? "").Replace("'", "''") + "' as empresabd,");
+                        this.query.AppendLine("		e.emp_rfc as rfcempresa, 0 as empleado ,  '' Metodo, 0  as id_csequencia ,");
                         this.query.AppendLine("		0 as num_serie, 0 as num_folio, '' num_ejercicio, '' as num_periodo ,");
                         this.query.AppendLine("		 1 as Aplicado, '' as mensaje_aplicado from ");
                         this.query.AppendLine("		ralvolin.dbo.empresas e ");
                         this.query.AppendLine("		join ralvolin.dbo.empresas_tae t on t.emp_numero = e.emp_numero");
                         this.query.AppendLine("		and t.S_SYNC_CENTRO_DRALELIX = 4");
-                        this.query.AppendLine("		and emp_rfc =t.emp_rfc");
-                        this.query.AppendLine("where emp_numero not in(select CvePersonal from TBLEmpresaOY) and e.Activa = 'S'");
+                        this.query.AppendLine("		and e.emp_rfc =t.emp_rfc");
+                                                // After "Use Ralvolin" TBLEmpresaOY is read from the tenant database by name.
+                        this.query.AppendLine("where e.emp_numero not in(select CvePersonal from [" + BD.Replace("]", "]]") + "].dbo.TBLEmpresaOY) and e.Activa = 'S'");
 
                         dt.Clear();
                         dt = this.getSelectQueryDataTable(this.query.ToString(), this.con);

@@ -108,6 +108,8 @@ namespace Integrador_CYTATOR_a_Nominas.Clases
                         query.AppendLine("	set @NivelConf = ''");
                         query.AppendLine("	set @PersClave = ''");
                         query.AppendLine("end");
+                        // The looked-up values are the returned row, under the sync grid's column names.
+                        query.AppendLine("select @Descrip as NumeroEmpleado, @Nivel as Columna3, @NivelConf as Empresa, @PersClave as Columna5");
 
                         // Clearing the rows does not matter for the result, because dt is replaced
                         // by the table the query returns on the next line.
@@ -205,6 +207,8 @@ namespace Integrador_CYTATOR_a_Nominas.Clases
                         query.AppendLine("	set @NivelConf = ''");
                         query.AppendLine("	set @PersClave = ''");
                         query.AppendLine("end");
+                        // The looked-up values are the returned row, under the sync grid's column names.
+                        query.AppendLine("select @Descrip as NumeroEmpleado, @Nivel as Columna3, @NivelConf as Empresa, @PersClave as Columna5");
 
                         dt.Clear();
                         dt = getSelectQueryDataTable(query.ToString(), con);
@@ -291,6 +295,8 @@ namespace Integrador_CYTATOR_a_Nominas.Clases
                         query.AppendLine("	set @NivelConf = ''");
                         query.AppendLine("	set @PersClave = ''");
                         query.AppendLine("end");
+                        // The looked-up values are the returned row, under the sync grid's column names.
+                        query.AppendLine("select @Descrip as NumeroEmpleado, @Nivel as Columna3, @NivelConf as Empresa, @PersClave as Columna5");
 
                         dt.Clear();
                         dt = getSelectQueryDataTable(query.ToString(), con);
@@ -330,14 +336,11 @@ namespace Integrador_CYTATOR_a_Nominas.Clases
                             {
                                 query.Clear();
                                 query.AppendLine("declare @EmpNum int");
-                                query.AppendLine("declare @EmpClave varchar(16)");
-                                query.AppendLine("declare @EmpDescrip varchar(120)");
-                                query.AppendLine("declare @Usuario varchar(16)");
 
                                 // The new number is the current maximum plus one, for example 41
                                 // becomes 42. On an empty expdepto, MAX is NULL, so @EmpNum is
-                                // NULL. The parameters are reassigned to themselves so the values
-                                // passed in also stay in the declared variables.
+                                // NULL. @EmpClave, @EmpDescrip and @Usuario are the command's
+                                // parameters, so they are not declared again.
                                 query.AppendLine("select @EmpNum = max(" + ClsPublico.tablaNomina + ".dbo.expdepto.EmpNum) + 1, @EmpClave = @EmpClave, @EmpDescrip = @EmpDescrip, @Usuario = @Usuario from " + ClsPublico.tablaNomina + ".dbo.expdepto");
 
                                 query.AppendLine("INSERT INTO [dbo].[expdepto]");
@@ -354,15 +357,13 @@ namespace Integrador_CYTATOR_a_Nominas.Clases
                                 MyQuery.ExecuteNonQuery();
 
                                 // This check runs after the expdepto insert, so the MAX in the
-                                // next statement already counts the row just added.
+                                // next statement is the number of the row just added.
                                 if (existeDepto2(con, Clave) == false)
                                 {
                                     query.Clear();
                                     query.AppendLine("declare @EmpNum int");
-                                    query.AppendLine("declare @EmpClave varchar(16)");
-                                    query.AppendLine("declare @Usuario varchar(16)");
 
-                                    query.AppendLine("select @EmpNum = max(" + ClsPublico.tablaNomina + ".dbo.expdepto.EmpNum) + 1, @EmpClave = @EmpClave, @Usuario = @Usuario from " + ClsPublico.tablaNomina + ".dbo.expdepto");
+                                    query.AppendLine("select @EmpNum = max(" + ClsPublico.tablaNomina + ".dbo.expdepto.EmpNum), @EmpClave = @EmpClave, @Usuario = @Usuario from " + ClsPublico.tablaNomina + ".dbo.expdepto");
 
                                     query.AppendLine("INSERT INTO [dbo].[expdepend]");
                                     query.AppendLine("(EmpNum, EmpClave, Ind, eCreacionFecha, eCreacionUserClave, eModificaFecha, eModificaUserClave)");
@@ -464,11 +465,9 @@ namespace Integrador_CYTATOR_a_Nominas.Clases
                             if (existePuesto(con, Clave) == false)
                             {
                                 query.Clear();
-                                query.AppendLine("declare @Puesto int");
+                                // @Puesto, @Codigo and @Descrip are the command's parameters.
                                 query.AppendLine("declare @Depto int");
-                                query.AppendLine("declare @Codigo int");
                                 query.AppendLine("declare @Nivel varchar(4)");
-                                query.AppendLine("declare @Descrip varchar(120)");
                                 query.AppendLine("declare @Jefe int");
                                 query.AppendLine("declare @Activa char(1)");
                                 query.AppendLine("declare @Creacion char(1)");
@@ -480,9 +479,8 @@ namespace Integrador_CYTATOR_a_Nominas.Clases
                                 query.AppendLine("declare @ModificaUserClave varchar(12)");
                                 query.AppendLine("declare @ModificaUserSistema char(8)");
 
-                                // These self-assignments keep the parameter values in the batch
-                                // variables that the exec line passes on. Both @Puesto and @Codigo
-                                // come from Clave.
+                                // These self-assignments leave the parameter values as they are
+                                // for the exec line. Both @Puesto and @Codigo come from Clave.
                                 query.AppendLine("set @Puesto = @Puesto");
                                 query.AppendLine("set @Codigo = @Codigo");
                                 query.AppendLine("set @Descrip = @Descrip");

@@ -168,7 +168,7 @@ namespace Integrador_CYTATOR_a_Nominas.Clases
                                     // EMPRESA is looked up by the company's NOMBRECENTRO. If no
                                     // company has that name, the subquery yields NULL for the
                                     // column.
-                                    query.AppendLine("@FEC1, @FEC2, @DESC, @IDP, 0, 0, 0,  @VACIO, @NULL, 0, (SELECT EMPRESA FROM Empresa WHERE (NOMBRECENTRO = @EMP)) ");
+                                    query.AppendLine("@FEC1, @FEC2, @GRUPO, @IDP, 0, 0, 0,  @VACIO, @NULL, 0, (SELECT EMPRESA FROM Empresa WHERE (NOMBRECENTRO = @EMP)) ");
                                     query.AppendLine(") ");
                                     MyQuery = new SqlCommand(query.ToString(), con);
                                     MyQuery.Parameters.Add("@IDP", SqlDbType.Int).Value = f[0].ToString();
@@ -179,15 +179,14 @@ namespace Integrador_CYTATOR_a_Nominas.Clases
                                     MyQuery.Parameters.Add("@DESC", SqlDbType.Int).Value = f[5].ToString();
                                     MyQuery.Parameters.Add("@VACIO", SqlDbType.Char).Value = "";
                                     MyQuery.Parameters.Add("@NULL", SqlDbType.Char).Value = DBNull.Value;
-                                    MyQuery.Parameters.Add("@NULL", SqlDbType.Char).Value = DBNull.Value;
                                     MyQuery.ExecuteNonQuery();
                                 }
                             }
                         }
+                        // Reached after all writes ran without throwing; blank credentials write
+                        // nothing and leave res false.
+                        res = true;
                     }
-                    // Reached after all writes, and also when the credential check fails, because
-                    // that branch has no else.
-                    res = true;
                 }
 
                 catch (Exception ex)

@@ -213,18 +213,17 @@ namespace Integrador_CYTATOR_a_Nominas.Clases
                                             MyQuery.Parameters.Add("@DIR_CIUDAD", SqlDbType.Char).Value = item[12].ToString().ToUpper();
                                             MyQuery.Parameters.Add("@DIR_ESTADO", SqlDbType.Char).Value = item[13].ToString().ToUpper();
                                             MyQuery.Parameters.Add("@DIR_PAIS", SqlDbType.Decimal).Value = item[14].ToString().ToUpper();
-                                            // Column 28 chooses the text format for the hire date:
-                                            // "DMy" yields the current culture's short date
-                                            // string, and any other value yields month-first
-                                            // "MM/dd/yyyy". The parameter is typed Date, so that
-                                            // string is converted back to a date when the command
-                                            // runs.
+                                            // Column 28 chooses the form of the hire date: "DMy"
+                                            // yields the current culture's short date string, and
+                                            // any other value the date itself, so the Date
+                                            // parameter never reparses month-first text in a
+                                            // day-first culture.
                                             if (item[28].ToString() == "DMy")
                                                 MyQuery.Parameters.Add("@FECHA_ALTA", SqlDbType.Date).Value =
                                                     Convert.ToDateTime(item[15].ToString()).ToShortDateString();
                                             else
                                                 MyQuery.Parameters.Add("@FECHA_ALTA", SqlDbType.Date).Value =
-                                                    Convert.ToDateTime(item[15].ToString()).ToString("MM/dd/yyyy");
+                                                    Convert.ToDateTime(item[15].ToString());
 
                                             // Columns 16, 17 and 21 to 27 are passed as raw cell
                                             // values with no conversion. Their types must already
@@ -247,7 +246,7 @@ namespace Integrador_CYTATOR_a_Nominas.Clases
                                                     Convert.ToDateTime(item[25].ToString()).ToShortDateString();
                                             else
                                                 MyQuery.Parameters.Add("@SDI_IMSS", SqlDbType.Date).Value =
-                                                    Convert.ToDateTime(item[25].ToString()).ToString("MM/dd/yyyy");
+                                                    Convert.ToDateTime(item[25].ToString());
 
                                             MyQuery.Parameters.Add("@MONTO_RETENER_MES", SqlDbType.Char).Value = item[26];
                                             MyQuery.Parameters.Add("@FECHA_BAJA", SqlDbType.Decimal).Value = item[27];
