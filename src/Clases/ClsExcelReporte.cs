@@ -129,6 +129,8 @@ namespace Integrador_CYTATOR_a_Nominas.Clases
                     excelCellrange = excelWorkSheet.Range[excelWorkSheet.Cells[1, 1], excelWorkSheet.Cells[2, (colums - 1)]];
                     FormattingExcelCells(excelCellrange, "#112035", Color.White, true);
 
+                    // The workbook is saved where the caller's message says it is.
+                    excelWorkBook.SaveAs(saveAsLocation);
                     return true;
             }
 

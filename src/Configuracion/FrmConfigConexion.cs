@@ -151,11 +151,11 @@ namespace Integrador_CYTATOR_a_Nominas.Configuracion
         }
         /// <summary>
         /// This sets the shared fields consulta, servidor, usuario and pass that the worker reads.
-        /// They must be set before RunWorkerAsync. A second start while the worker is busy throws
-        /// InvalidOperationException.
+        /// They must be set before RunWorkerAsync, so a click while the worker is busy is ignored.
         /// </summary>
         private void btnBDNominas_Click(object sender, EventArgs e)
         {
+            if (m_oWorkerA.IsBusy) return;
             if (txtServidorNominas.Text.Trim().Length > 0 && txtUsuarioNominas.Text.Trim().Length > 0 && txtPassNominas.Text.Trim().Length > 0)
             {
                 consulta = "NominasSelectBaseDatos";
@@ -474,7 +474,9 @@ namespace Integrador_CYTATOR_a_Nominas.Configuracion
         {
             try
             {
-                metodos = new ClsMetodos();
+                // A local instance, so what another handler puts in the metodos field meanwhile
+                // is not read after the await.
+                ClsMetodos metodos = new ClsMetodos();
                 DataTable dtEmpresas = await metodos.SELECT_Empresas();
                 if (!metodos.error)
                 {
@@ -526,8 +528,7 @@ namespace Integrador_CYTATOR_a_Nominas.Configuracion
             }
         }
         /// <summary>
-        /// If the query returns no rows, the combo keeps its previous units instead of being
-        /// cleared.
+        /// If the query returns no rows, the combo is left with no units.
         /// </summary>
         private void SELECT_UnidadNegocio()
         {
@@ -539,7 +540,7 @@ namespace Integrador_CYTATOR_a_Nominas.Configuracion
 
                 if (!metodos.error)
                 {
-                    if (dtUnidadNegocio != null && dtUnidadNegocio.Rows.Count > 0)
+                    if (dtUnidadNegocio != null)
                     {
                         cbUnidadNegocio.DataSource = dtUnidadNegocio;
                         cbUnidadNegocio.DisplayMember = "RHUNIDADN";
@@ -790,10 +791,11 @@ namespace Integrador_CYTATOR_a_Nominas.Configuracion
         }
         /// <summary>
         /// This shares the worker and its fields with btnBDNominas_Click. consulta decides which
-        /// combo is filled on completion.
+        /// combo is filled on completion; a call while the worker is busy is ignored.
         /// </summary>
         private void SELECT_BaseDatosCYTATOR()
         {
+            if (m_oWorkerA.IsBusy) return;
             if (txtServidorCYTATOR.Text.Trim().Length > 0 && txtUsuarioCYTATOR.Text.Trim().Length > 0 && txtPassCYTATOR.Text.Trim().Length > 0)
             {
                 consulta = "CYTATORSelectBaseDatos";

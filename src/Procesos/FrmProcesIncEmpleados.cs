@@ -119,6 +119,8 @@ namespace Integrador_CYTATOR_a_Nominas.Procesos
         /// </summary>
         private void btnCalcularIncidencias_Click(object sender, EventArgs e)
         {
+            // A calculation already running keeps its busy window and its fields.
+            if (m_oWorkerA.IsBusy) return;
             mensajeError = "";
             error = false;
             //Validar los combos que no se encuentren vacios
@@ -159,6 +161,8 @@ namespace Integrador_CYTATOR_a_Nominas.Procesos
                         fechaI = txtFechaInicio.Text;
                         fechaF = txtFechaFinal.Text;
 
+                        // The previous run's busy window is released before a new one is made.
+                        mensaje?.Dispose();
                         mensaje = new FrmMensajeProceso();
 
                         m_oWorkerA.RunWorkerAsync();
@@ -333,7 +337,7 @@ namespace Integrador_CYTATOR_a_Nominas.Procesos
         {
             if (!error)
             {
-                MessageBox.Show("Se han exportado las incidencias a Excel exitosamente,\ndentro de la ruta: ", "Integrador CYTATOR a Nóminas", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                MessageBox.Show("Se han exportado las incidencias a Excel exitosamente,\ndentro de la ruta: " + Application.StartupPath + @"\IncidenciasEmpleados.xlsx", "Integrador CYTATOR a Nóminas", MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
             else
             {
@@ -491,6 +495,8 @@ namespace Integrador_CYTATOR_a_Nominas.Procesos
                         fechaI = txtFechaInicio.Text;
                         fechaF = txtFechaFinal.Text;
 
+                        // The previous run's busy window is released before a new one is made.
+                        mensaje?.Dispose();
                         mensaje = new FrmMensajeProceso();
 
                         m_oWorkerB.RunWorkerAsync();
@@ -615,6 +621,7 @@ namespace Integrador_CYTATOR_a_Nominas.Procesos
                     {
                         dgvIncidenciasEmpleados.Rows[e.RowIndex].Cells[e.ColumnIndex].Value = agregarEditarIncidencias.txtIncidenciaSeleccionada.Text;
                     }
+                    agregarEditarIncidencias.Dispose();
                 }
             }
         }
@@ -1130,7 +1137,7 @@ namespace Integrador_CYTATOR_a_Nominas.Procesos
                                             // H2 day counter.
                                             if (totalHorasExtrasTriplesH3 > 0)
                                             {
-                                                if (tiempoExtra < totalHorasExtrasTriplesH3)
+                                                if (Convert.ToDouble(registro[5]) < totalHorasExtrasTriplesH3)
                                                 {
                                                     if (contarRegistrodeH2 > 1)
                                                     {
@@ -1791,7 +1798,13 @@ namespace Integrador_CYTATOR_a_Nominas.Procesos
                 metodosExcel = new ClsExcelReporte();
                 // The file is always written to the application folder under a fixed name, so each
                 // export replaces the previous one.
-                metodosExcel.WriteDataTableToExcel(dgvIncidenciasEmpleados, "Integrador CYTATOR a Nóminas", Application.StartupPath.ToString() + @"\IncidenciasEmpleados.xlsx", "");
+                // A failed export has already shown its reason; the worker then reports the failure
+                // instead of the success message.
+                if (!metodosExcel.WriteDataTableToExcel(dgvIncidenciasEmpleados, "Integrador CYTATOR a Nóminas", Application.StartupPath.ToString() + @"\IncidenciasEmpleados.xlsx", ""))
+                {
+                    mensajeError = "No se exportaron las incidencias a Excel.";
+                    error = true;
+                }
             }
             catch (Exception ex)
             {
@@ -1845,10 +1858,11 @@ namespace Integrador_CYTATOR_a_Nominas.Procesos
                                 {
                                     bool GUARDAR = metodos.INSERT_Movtos_IncidenciasNom10010(unidadNegocio, idPeriodo, Registro[1].ToString(), Fechas, Registro[columna].ToString());
                                     // A true result stops posting for the rest of this employee's
-                                    // days and keeps the error text, but the error flag is not
-                                    // set.
+                                    // days and sets the error, so the failure is shown instead of
+                                    // the success message.
                                     if (GUARDAR)
                                     {
+                                        error = true;
                                         mensajeError = metodos.mensajeError;
                                         break;
                                     }

@@ -145,9 +145,8 @@ namespace Integrador_CYTATOR_a_Nominas.Procesos
                 {
                     IsBackgroundRunning = true;
                     // SELECT_Empleados is async void and returns at its first await. It sets and
-                    // clears IsBackgroundRunning itself while the load runs.
+                    // clears IsBackgroundRunning itself when the load ends.
                     SELECT_Empleados();
-                    IsBackgroundRunning = false;
                 }
                 else
                 {
@@ -305,7 +304,7 @@ namespace Integrador_CYTATOR_a_Nominas.Procesos
                                 IsBackgroundRunning = true;
                                 // A pending row is removed only after its movement was applied, so
                                 // a failed row stays listed for another attempt.
-                                ResultadoSincronizacion = await metodos.BajaIDSEmployee(dr["IDMov"].ToString(), dr["cClave"].ToString(), servidorCONTPAQiNominas, usuarioCONTPAQiNominas, passCONTPAQiNominas, baseDatosCONTPAQiNominas);
+                                ResultadoSincronizacion = await metodos.BajaIDSEmployee(dr["IDMov"].ToString(), dr["cClave"].ToString(), servidorCONTPAQiNominas, usuarioCONTPAQiNominas, passCONTPAQiNominas, baseDatosCONTPAQiNominas) || ResultadoSincronizacion;
                                 IsBackgroundRunning = false;
                             }
                             else
@@ -321,9 +320,8 @@ namespace Integrador_CYTATOR_a_Nominas.Procesos
                         LblProgreso.Text = "";
                         PBProgreso.Visible = false;
 
-                        // This flag holds only the result of the most recent pending-row delete.
-                        // The list is reloaded and the select-all box cleared only when it is
-                        // true.
+                        // This flag is true when any pending row was applied and deleted. The list
+                        // is reloaded and the select-all box cleared only then.
                         if (ResultadoSincronizacion)
                         {
                             SELECT_Empleados();
@@ -402,10 +400,6 @@ namespace Integrador_CYTATOR_a_Nominas.Procesos
                 // The date format is refreshed on every load and later passed to the sync methods
                 // as slot 7.
                 formatoFechaCONTPAQiNominas = await metodos.Get_FormatoFecha_SQL();
-                IsBackgroundRunning = false;
-                LblProgreso.Text = "";
-                PBProgreso.Visible = false;
-
             }
             catch (Exception ex)
             {
@@ -413,6 +407,10 @@ namespace Integrador_CYTATOR_a_Nominas.Procesos
             }
             finally
             {
+                // The busy state ends whether the load succeeded or threw.
+                IsBackgroundRunning = false;
+                LblProgreso.Text = "";
+                PBProgreso.Visible = false;
                 if (dtEmpleados != null && dtEmpleados.Rows.Count > 0)
                 {
                     DgvEmpleado.DataSource = dtEmpleados;

@@ -20,6 +20,7 @@ namespace Microsoft.Office.Interop.Excel
     public interface Workbook
     {
         object ActiveSheet { get; }
+        void SaveAs(object Filename);
     }
 
     public interface Worksheet

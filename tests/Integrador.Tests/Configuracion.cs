@@ -58,8 +58,15 @@ namespace Integrador.Tests
 
             FrmConfigConexion otra = new FrmConfigConexion();
             string[] mostrados = null;
-            Mensajes.En(otra, () => mostrados = new[] { "txtServidorMI", "txtUsuarioMI", "txtPassMI", "txtServidorCYTATOR", "txtUsuarioCYTATOR", "txtPassCYTATOR" }
-                .Select(c => Forma.Control<TextBox>(otra, c).Text).ToArray(), Config.FallaDelDriver);
+            Mensajes.En(otra, () =>
+            {
+                mostrados = new[] { "txtServidorMI", "txtUsuarioMI", "txtPassMI", "txtServidorCYTATOR", "txtUsuarioCYTATOR", "txtPassCYTATOR" }
+                    .Select(c => Forma.Control<TextBox>(otra, c).Text).ToArray();
+                // Both database buttons while the load's listing still runs: it finishes alone
+                Forma.Escribir(otra, "txtServidorNominas", Config.Servidor, "txtUsuarioNominas", "sa", "txtPassNominas", "clave");
+                Forma.Clic(otra, "btnBDNominas");
+                Forma.Clic(otra, "btnBD_CYTATOR");
+            }, Config.FallaDelDriver);
             Assert.Equal(new[] { Config.Servidor, "sa", "p=1", Config.Servidor, "usrC", "pC" }, mostrados);
         }
 
