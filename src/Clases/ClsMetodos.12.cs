@@ -357,7 +357,7 @@ namespace Integrador_CYTATOR_a_Nominas.Clases
                         this.query.AppendLine("		join ralvolin.dbo.empresas_tae t on t.emp_numero = e.emp_numero");
                         this.query.AppendLine("		and t.S_SYNC_CENTRO_DRALELIX = 4");
                         this.query.AppendLine("		and e.emp_rfc =t.emp_rfc");
-                                                // After "Use Ralvolin" TBLEmpresaOY is read from the tenant database by name.
+                        // After "Use Ralvolin" TBLEmpresaOY is read from the tenant database by name.
                         this.query.AppendLine("where e.emp_numero not in(select CvePersonal from [" + BD.Replace("]", "]]") + "].dbo.TBLEmpresaOY) and e.Activa = 'S'");
 
                         dt.Clear();
