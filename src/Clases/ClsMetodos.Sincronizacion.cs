@@ -10,11 +10,11 @@ namespace Integrador_CYTATOR_a_Nominas.Clases
     {
         #region Turno
         /// <summary>
-        /// The values ci.tt() adds or updates a shift with
+        /// The values AltaTurno.Guardar() adds or updates a shift with
         /// </summary>
-        private sealed partial class ci
+        private sealed partial class AltaTurno
         {
-            public ClsMetodos ts;
+            public ClsMetodos metodos;
             public string Clave;
             public string Desc;
             public SqlCommand MyQuery;
@@ -27,8 +27,8 @@ namespace Integrador_CYTATOR_a_Nominas.Clases
         /// </summary>
         public async Task<bool> AgregarTurno(string Clave, string Desc)
         {
-            ci turno = new ci { ts = this, Clave = Clave, Desc = Desc };
-            await Task.Run(() => turno.tt());
+            AltaTurno turno = new AltaTurno { metodos = this, Clave = Clave, Desc = Desc };
+            await Task.Run(() => turno.Guardar());
             return turno.res;
         }
         #endregion
