@@ -17,7 +17,6 @@ namespace Integrador_CYTATOR_a_Nominas.Clases
         /// </summary>
         public async Task<DataTable> ValidacionEmpresaOY()
         {
-            DataTable getemp = new DataTable();
             this.query.Clear();
             this.error = false;
             this.mensajeError = "";
@@ -80,7 +79,6 @@ namespace Integrador_CYTATOR_a_Nominas.Clases
         {
             bool res = false;
             this.query.Clear();
-            res = false;
 
             await Task.Run(() =>
             {

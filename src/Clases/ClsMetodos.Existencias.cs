@@ -86,7 +86,7 @@ namespace Integrador_CYTATOR_a_Nominas.Clases
                     formatoFecha = "YYYY/MM/DD";
                 }
             }
-            catch (Exception e)
+            catch (Exception)
             {
                 formatoFecha = "";
             }

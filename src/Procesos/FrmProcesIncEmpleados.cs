@@ -944,7 +944,6 @@ namespace Integrador_CYTATOR_a_Nominas.Procesos
                 metodos = new ClsMetodos();
                 int columna = 6;
                 double TiempoExtra = 0;
-                string incidenciasDia = "";
                 string incidencias = "";
                 string RetardoSalidaStatus = "";
                 DataTable dtMovtosIncidenciasCYTATOR = new DataTable();
@@ -1018,7 +1017,6 @@ namespace Integrador_CYTATOR_a_Nominas.Procesos
                         {
                             foreach (DataRow registro in registrosCYTATORPorFecha)
                             {
-                                incidenciasDia = "";
                                 incidencias = "";
                                 // Any entry status marker overwrites the cell. An out-of-limit
                                 // entry is written as "minutes@label" only when no unrecorded-exit
