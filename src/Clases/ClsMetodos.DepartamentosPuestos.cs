@@ -358,7 +358,7 @@ namespace Integrador_CYTATOR_a_Nominas.Clases
 
                                 // This check runs after the expdepto insert, so the MAX in the
                                 // next statement is the number of the row just added.
-                                if (existeDepto2(con, Clave) == false)
+                                if (existeDeptoUnidadNegocio(con, Clave) == false)
                                 {
                                     query.Clear();
                                     query.AppendLine("declare @EmpNum int");

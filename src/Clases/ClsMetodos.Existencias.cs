@@ -164,8 +164,8 @@ namespace Integrador_CYTATOR_a_Nominas.Clases
         }
 
         /// <summary>
-        /// Checks the key across all business units. existeDepto2 limits the check to the
-        /// configured unit.
+        /// Checks the key across all business units. existeDeptoUnidadNegocio limits the check to
+        /// the configured unit.
         /// </summary>
         public bool existeDepto(SqlConnection con, string clave)
         {
@@ -194,7 +194,7 @@ namespace Integrador_CYTATOR_a_Nominas.Clases
         /// Joins to tNegocios so a department only counts if it belongs to the unit picked by the
         /// RFCPUC/UNIDADNEGOCIO settings.
         /// </summary>
-        public bool existeDepto2(SqlConnection con, string clave)
+        public bool existeDeptoUnidadNegocio(SqlConnection con, string clave)
         {
             bool existe = true;
             query.Clear();

@@ -194,12 +194,12 @@ namespace Integrador_CYTATOR_a_Nominas.Clases
                                             // key matches the upper-cased key used by the UPDATE
                                             // branch.
                                             MyQuery.Parameters.Add("@CLAVE", SqlDbType.Char).Value = item[0].ToString().ToUpper();
-                                            long num;
+                                            long claveNumerica;
                                             // A numeric contract type is normalised through long,
                                             // so "007" is stored as "7". Non-numeric values are
                                             // stored upper-cased as given.
-                                            if (long.TryParse(item[1].ToString().ToUpper(), out num))
-                                                MyQuery.Parameters.Add("@CVE_TIPO", SqlDbType.Char).Value = num.ToString();
+                                            if (long.TryParse(item[1].ToString().ToUpper(), out claveNumerica))
+                                                MyQuery.Parameters.Add("@CVE_TIPO", SqlDbType.Char).Value = claveNumerica.ToString();
                                             else
                                                 MyQuery.Parameters.Add("@CVE_TIPO", SqlDbType.Char).Value = item[1].ToString().ToUpper();
                                             MyQuery.Parameters.Add("@HRS_DIA", SqlDbType.Char).Value = item[5].ToString().ToUpper();

@@ -346,21 +346,21 @@ namespace Integrador_CYTATOR_a_Nominas.Clases
                 // This read comes first because it fills the CONTPAQi connection fields used
                 // below. It may also use the shared builders, which is why they are cleared again
                 // afterwards.
-                DataTable dt2 = this.SELECT_AccesoCONTPAQiNominas(unidadNegocio);
+                DataTable dtAcceso = this.SELECT_AccesoCONTPAQiNominas(unidadNegocio);
 
                 query.Clear();
                 tablaSB.Clear();
                 campoSB.Clear();
                 whereSB.Clear();
 
-                if (dt2!= null && dt2.Rows.Count > 0)
+                if (dtAcceso != null && dtAcceso.Rows.Count > 0)
                 {
                     // Column order in the access table: 0 is the database, 1 the server, 2 the
                     // user, 3 the password. The company name in column 4 is not needed here.
-                    this.servidorCONTPAQiNominas = dt2.Rows[0][1].ToString();
-                    this.usuarioCONTPAQiNominas = dt2.Rows[0][2].ToString();
-                    this.passCONTPAQiNominas = dt2.Rows[0][3].ToString();
-                    this.bdCONTPAQiNominas = dt2.Rows[0][0].ToString();
+                    this.servidorCONTPAQiNominas = dtAcceso.Rows[0][1].ToString();
+                    this.usuarioCONTPAQiNominas = dtAcceso.Rows[0][2].ToString();
+                    this.passCONTPAQiNominas = dtAcceso.Rows[0][3].ToString();
+                    this.bdCONTPAQiNominas = dtAcceso.Rows[0][0].ToString();
 
                     con = this.ConexionSQL(this.passCONTPAQiNominas, this.usuarioCONTPAQiNominas, this.bdCONTPAQiNominas, this.servidorCONTPAQiNominas);
 

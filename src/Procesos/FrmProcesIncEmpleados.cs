@@ -124,9 +124,9 @@ namespace Integrador_CYTATOR_a_Nominas.Procesos
             mensajeError = "";
             error = false;
             //Validar los combos que no se encuentren vacios
-            if (ValidarCampos1())
+            if (ValidarCamposPeriodo())
             {
-                if (ValidarCampos2())
+                if (ValidarCamposFiltro())
                 {
                     if (MessageBox.Show("Se calcularán las incidencias de los empleados con las configuraciones guardadas en el sistema, el proceso de cálculo puede tomar algunos minutos, una vez terminado el proceso, el contenido de la tabla se sobreescribirá. ¿Desea continuar?",
                                         "Integrador CYTATOR a Nóminas", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.Yes)
@@ -459,9 +459,9 @@ namespace Integrador_CYTATOR_a_Nominas.Procesos
         {
             mensajeError = "";
             error = false;
-            if (ValidarCampos1())
+            if (ValidarCamposPeriodo())
             {
-                if (ValidarCampos2())
+                if (ValidarCamposFiltro())
                 {
                     if (MessageBox.Show("Se calcularán las incidencias temporales que se encuentren guardadas, una vez terminado el proceso, el contenido de la tabla se sobreescribirá. ¿Desea continuar?",
                                         "Integrador CYTATOR a Nómina", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.Yes)
@@ -862,7 +862,7 @@ namespace Integrador_CYTATOR_a_Nominas.Procesos
         /// <summary>
         /// All three selections are required before any calculation.
         /// </summary>
-        private bool ValidarCampos1()
+        private bool ValidarCamposPeriodo()
         {
             bool result = false;
             if ((cbUnidadNegocio.SelectedIndex > -1) && (cbNombrePeriodo.SelectedIndex > -1) && (cbNoPeriodo.SelectedIndex > -1))
@@ -879,7 +879,7 @@ namespace Integrador_CYTATOR_a_Nominas.Procesos
         /// <summary>
         /// The department and schedule filters need a selected value; "all" needs none.
         /// </summary>
-        private bool ValidarCampos2()
+        private bool ValidarCamposFiltro()
         {
             bool result = false;
             if ((rbDepartamento.Checked || rbHorario.Checked) && cbFiltro.SelectedIndex > -1)
